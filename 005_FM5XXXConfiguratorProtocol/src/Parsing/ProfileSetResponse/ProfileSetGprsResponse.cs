@@ -1,0 +1,17 @@
+using System.Text.RegularExpressions;
+
+namespace FM5XXXConfigurator.Protocol.Parsing.ProfileSetResponse
+{
+    /// <summary>
+    /// Recognises the device's confirmation that the GPRS settings were processed.
+    /// </summary>
+    internal class ProfileSetGprsResponse : ResponsePacketBase
+    {
+        private static readonly Regex systemRegex = new Regex(@"\[PARAM\.PARSER\]\->SGPRS processed" + Constants.ResponsePacketEndToken);
+
+        public ProfileSetGprsResponse(string input)
+            : base(systemRegex, input)
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Text.RegularExpressions;
+
+namespace FM5XXXConfigurator.Protocol.Parsing.ProfileSetResponse
+{
+    /// <summary>
+    /// Recognises the device's confirmation that the operator settings were processed.
+    /// </summary>
+    internal class ProfileSetOperatorResponse : ResponsePacketBase
+    {
+        private static readonly Regex systemRegex = new Regex(@"\[PARAM\.PARSER\]\->SOPERATOR processed" + Constants.ResponsePacketEndToken);
+
+        public ProfileSetOperatorResponse(string input)
+            : base(systemRegex, input)
+        {
+
+        }
+    }
+}

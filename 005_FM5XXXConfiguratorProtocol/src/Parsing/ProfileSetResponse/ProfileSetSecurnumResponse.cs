@@ -1,0 +1,18 @@
+using System.Text.RegularExpressions;
+using FM5XXXConfigurator.Protocol.Parsing;
+
+namespace FM5XXXConfigurator.Protocol.Parsing.ProfileSetResponse
+{
+    /// <summary>
+    /// Recognises the device's confirmation that the SSECURNUM settings were processed.
+    /// </summary>
+    internal class ProfileSetSecurnumResponse : ResponsePacketBase
+    {
+        private static readonly Regex systemRegex = new Regex(@"\[PARAM\.PARSER\]\->SSECURNUM processed" + Constants.ResponsePacketEndToken);
+
+        public ProfileSetSecurnumResponse(string input)
+            : base(systemRegex, input)
+        {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Text.RegularExpressions;
+
+namespace FM5XXXConfigurator.Protocol.Parsing.ProfileSetResponse
+{
+    /// <summary>
+    /// Recognises the device's confirmation that the trip settings were processed.
+    /// </summary>
+    internal class ProfileSetTripResponse : ResponsePacketBase
+    {
+        private static readonly Regex systemRegex = new Regex(@"\[PARAM\.PARSER\]\->STRIP processed" + Constants.ResponsePacketEndToken);
+
+        public ProfileSetTripResponse(string input)
+            : base(systemRegex, input)
+        {
+        }
+    }
+}

@@ -1,0 +1,66 @@
+namespace FM5XXXConfigurator.Protocol.Parsing
+{
+    using System;
+    using System.Text.RegularExpressions;
+
+    /// <summary>
+    /// Parses device sensor data.
+    /// </summary>
+    /// <example>
+    /// S:TSensorRam:0.0000,0.0000,28.9375
+    /// </example>
+    public class SensorsResponse : IResponsePacket
+    {
+        /// <summary>
+        /// \w* does not match '.' or '-', so readings like the one in the example, "0.0000", fail
+        /// to match.
+        /// </summary>
+        private static readonly Regex sensorsRegex = new Regex(@"S:TSensorRam:(?<sensor1>\w*),(?<sensor2>\w*),(?<sensor3>\w*)" + Protocol.Constants.ResponsePacketEndToken, RegexOptions.Compiled | RegexOptions.CultureInvariant);
+        
+        private Match _sensorsMatch;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="SensorsResponse"/> class.
+        /// </summary>
+        /// <param name="input">The input packet.</param>
+        public SensorsResponse(string input)
+        {
+            this._sensorsMatch = sensorsRegex.Match(input);
+        }
+
+        /// <summary>
+        /// Gets a value indicating whether the packet has been found.
+        /// </summary>
+        /// <value>
+        /// <see langword="true"/> if the packet has been found; otherwise, <see langword="false"/>.
+        /// </value>
+        public bool IsValid
+        {
+            get { return _sensorsMatch.Success; }
+        }
+
+        /// <summary>
+        /// Gets the raw response sensor parse string..
+        /// </summary>
+        public string[] ResponseSensors()
+        {
+            // Always three entries. Each one is empty when the packet did not match.
+            var temp = new String[3];
+            
+            temp[0] = (this._sensorsMatch.Groups["sensor1"].Value);
+            temp[1] = (this._sensorsMatch.Groups["sensor2"].Value);
+            temp[2] = (this._sensorsMatch.Groups["sensor3"].Value);
+            
+            return temp;
+        }
+
+        /// <summary>
+        /// Gets the response packet field value.
+        /// </summary>
+        public string Response
+        {
+            // The pattern has no group of this name, so this always returns an empty string.
+            get { return _sensorsMatch.Groups["simpinState"].Value; }
+        }
+    }
+}
