@@ -209,128 +209,128 @@ namespace FM5XXXConfigurator.Common {
                         this.tableProfile.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tableSystem.ProfileNumberColumn});
             this.tableSystem.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = System.Data.Rule.Cascade;
-            fkc.UpdateRule = System.Data.Rule.None;
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new System.Data.ForeignKeyConstraint("FK_Profile_sModes", new System.Data.DataColumn[] {
                         this.tableProfile.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tablesModes.ProfileNumberColumn});
             this.tablesModes.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = System.Data.Rule.Cascade;
-            fkc.UpdateRule = System.Data.Rule.Cascade;
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.Cascade;
             fkc = new System.Data.ForeignKeyConstraint("FK_Profile_Geofence", new System.Data.DataColumn[] {
                         this.tableProfile.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tableGeofencing.ProfileNumberColumn});
             this.tableGeofencing.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = System.Data.Rule.Cascade;
-            fkc.UpdateRule = System.Data.Rule.None;
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new System.Data.ForeignKeyConstraint("FK_Geofencing_Frame", new System.Data.DataColumn[] {
                         this.tableGeofencing.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tableFrame.ProfileNumberColumn});
             this.tableFrame.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = System.Data.Rule.Cascade;
-            fkc.UpdateRule = System.Data.Rule.None;
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new System.Data.ForeignKeyConstraint("FK_Profile_Gprs", new System.Data.DataColumn[] {
                         this.tableProfile.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tableGPRS.ProfileNumberColumn});
             this.tableGPRS.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = System.Data.Rule.Cascade;
-            fkc.UpdateRule = System.Data.Rule.None;
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new System.Data.ForeignKeyConstraint("FK_Profile_SmsWTime", new System.Data.DataColumn[] {
                         this.tableProfile.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tableSSMSWTime.ProfileNumberColumn});
             this.tableSSMSWTime.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = System.Data.Rule.Cascade;
-            fkc.UpdateRule = System.Data.Rule.None;
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new System.Data.ForeignKeyConstraint("FK_Profile_Sms", new System.Data.DataColumn[] {
                         this.tableProfile.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tableSms.ProfileNumberColumn});
             this.tableSms.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = System.Data.Rule.Cascade;
-            fkc.UpdateRule = System.Data.Rule.None;
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new System.Data.ForeignKeyConstraint("FK_Profile_Scenarios", new System.Data.DataColumn[] {
                         this.tableProfile.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tableScenarios.ProfileNumberColumn});
             this.tableScenarios.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = System.Data.Rule.Cascade;
-            fkc.UpdateRule = System.Data.Rule.None;
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new System.Data.ForeignKeyConstraint("FK_Profile_Trip", new System.Data.DataColumn[] {
                         this.tableProfile.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tableTrip.ProfileNumberColumn});
             this.tableTrip.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = System.Data.Rule.Cascade;
-            fkc.UpdateRule = System.Data.Rule.None;
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new System.Data.ForeignKeyConstraint("FK_Profile_IButton", new System.Data.DataColumn[] {
                         this.tableProfile.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tableIButtonList.ProfileNumberColumn});
             this.tableIButtonList.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = System.Data.Rule.Cascade;
-            fkc.UpdateRule = System.Data.Rule.None;
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new System.Data.ForeignKeyConstraint("FK_Profile_Securnum", new System.Data.DataColumn[] {
                         this.tableProfile.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tableSecurnum.ProfileNumberColumn});
             this.tableSecurnum.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = System.Data.Rule.Cascade;
-            fkc.UpdateRule = System.Data.Rule.None;
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new System.Data.ForeignKeyConstraint("Profile_AutoGeofence", new System.Data.DataColumn[] {
                         this.tableProfile.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tableAutoGeofencing.ProfileNumberColumn});
             this.tableAutoGeofencing.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = System.Data.Rule.Cascade;
-            fkc.UpdateRule = System.Data.Rule.None;
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new System.Data.ForeignKeyConstraint("FK_Profile_Gsm", new System.Data.DataColumn[] {
                         this.tableProfile.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tableGsm.ProfileNumberColumn});
             this.tableGsm.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = System.Data.Rule.Cascade;
-            fkc.UpdateRule = System.Data.Rule.None;
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new System.Data.ForeignKeyConstraint("FK_Profile_IO", new System.Data.DataColumn[] {
                         this.tableProfile.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tableIO.ProfileNumberColumn});
             this.tableIO.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = System.Data.Rule.Cascade;
-            fkc.UpdateRule = System.Data.Rule.None;
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new System.Data.ForeignKeyConstraint("FK_Profile_CANConfig", new System.Data.DataColumn[] {
                         this.tableProfile.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tableCANConfig.ProfileNumberColumn});
             this.tableCANConfig.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = System.Data.Rule.Cascade;
-            fkc.UpdateRule = System.Data.Rule.None;
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new System.Data.ForeignKeyConstraint("FK_Profile_OperatorsList", new System.Data.DataColumn[] {
                         this.tableProfile.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tableOperatorsList.ProfileNumberColumn});
             this.tableOperatorsList.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = System.Data.Rule.Cascade;
-            fkc.UpdateRule = System.Data.Rule.None;
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new System.Data.ForeignKeyConstraint("FK_Profile_OperatorTimeStep", new System.Data.DataColumn[] {
                         this.tableProfile.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tableOperatorTimeStep.ProfileNumberColumn});
             this.tableOperatorTimeStep.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = System.Data.Rule.Cascade;
-            fkc.UpdateRule = System.Data.Rule.None;
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.None;
             fkc = new System.Data.ForeignKeyConstraint("FK_Profile_FMS", new System.Data.DataColumn[] {
                         this.tableProfile.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tableFMS.ProfileNumberColumn});
             this.tableFMS.Constraints.Add(fkc);
-            fkc.AcceptRejectRule = System.Data.AcceptRejectRule.None;
-            fkc.DeleteRule = System.Data.Rule.Cascade;
-            fkc.UpdateRule = System.Data.Rule.None;
+            fkc.AcceptRejectRule = global::System.Data.AcceptRejectRule.None;
+            fkc.DeleteRule = global::System.Data.Rule.Cascade;
+            fkc.UpdateRule = global::System.Data.Rule.None;
             this.relationFK_Profile_System = new System.Data.DataRelation("FK_Profile_System", new System.Data.DataColumn[] {
                         this.tableProfile.ProfileNumberColumn}, new System.Data.DataColumn[] {
                         this.tableSystem.ProfileNumberColumn}, false);

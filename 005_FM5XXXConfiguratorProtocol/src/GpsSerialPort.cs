@@ -425,7 +425,7 @@ namespace FM5XXXConfigurator.Protocol
                                                              if (response != null && response.IsValid) break;
 
                                                          } while (responseTime.TotalMilliseconds <
-                                                                  GpsSerialPortConstants.WaitSimPinStateTimeout);
+                                                                  GpsSerialPortConstants.WaitRegSimPinTimeout);
 
                                                          if (response != null && response.IsValid)
                                                          {
@@ -2000,7 +2000,9 @@ namespace FM5XXXConfigurator.Protocol
                                 case ProfileReceivedResult.Ok:
                                 case ProfileReceivedResult.GlobalParametersReceived:
                                 {
-                                    llsPolynoms.Rows.Add(outputDataRowFirst);
+                                    // On a retry the row is already in the table and was
+                                    // refilled in place.
+                                    if (outputDataRowFirst.RowState == DataRowState.Detached) llsPolynoms.Rows.Add(outputDataRowFirst);
                                     // Polynomial 2 is requested only if polynomial 1 arrived.
                                     // Otherwise the first switch leaves the failure in place, and
                                     // the second switch counts it as a failed attempt.
@@ -2435,6 +2437,9 @@ namespace FM5XXXConfigurator.Protocol
                                 }
 
                                 resultSend = globalParametersResult;
+                                // No flash request follows the global parameters: their write
+                                // acknowledgements stand for it.
+                                resultFlash = globalParametersResult;
                             }
                             else
                             {

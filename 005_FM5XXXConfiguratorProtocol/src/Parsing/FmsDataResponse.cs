@@ -110,6 +110,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
             // one.
             if (tmpArray.Length != 39)
             {
+                _match = Regex.Match(string.Empty);
                 return false;
             }
 

@@ -11,8 +11,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
     internal class ProfileParserGsm : IProfileParser
     {
         /// <summary>
-        /// The pattern has two fields, but the default carries a third field, so the default never
-        /// matches and Fill then returns false.
+        /// Two fields, as the Gsm table holds them.
         /// </summary>
         private static readonly Regex gsmRegex = new Regex(@"^P:SGsm:(?<serverResponseTmo>\d+),(?<transferProto>\d)" + Constants.ResponsePacketEndToken, RegexOptions.Compiled | RegexOptions.CultureInvariant);
 
@@ -50,7 +49,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
 
         public string DefaultValue
         {
-            get { return "P:SGsm:300,0,0" + Constants.ResponsePacketEndToken; }
+            get { return "P:SGsm:300,0" + Constants.ResponsePacketEndToken; }
         }
 
         public Int16 ID

@@ -45,12 +45,11 @@ namespace FM5XXXConfigurator.Protocol.Parsing
         {
             get
             {
-                // The default builds fifty "0" cells, which the pattern's 16-digit cells reject,
-                // so the fallback never adds rows.
-                var cell = "0";
+                // Fifty empty iButton IDs, 16 zeros each as the settings panel writes them.
+                var cell = "0000000000000000";
                 for (var i = 1; i < 50; i++)
                 {
-                    cell += ",0";
+                    cell += ",0000000000000000";
                 }
                 return string.Format("P:SIbuttons:{0}{1}", cell, Constants.ResponsePacketEndToken);
             }

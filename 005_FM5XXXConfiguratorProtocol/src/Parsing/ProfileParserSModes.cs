@@ -24,8 +24,8 @@ namespace FM5XXXConfigurator.Protocol.Parsing
             if (match.Success)
             {
                 var sMode = match.Groups["sModes"].Value.Split(',');
-                // Steps by 25 fields per mode. The default holds four such blocks, but the pattern
-                // keeps only its first block.
+                // Steps by 25 fields per mode; the pattern and the default hold one block, the one
+                // sModes row of the profile.
                 for (int i = 0; i < sMode.Length; i += 25)
                 {
                     var row = profile.sModes.NewsModesRow();
@@ -73,20 +73,14 @@ namespace FM5XXXConfigurator.Protocol.Parsing
             get
             {
                 var time = "127";
-                var smsOff = "127";
                 for (int i = 1; i < 20; i++)
                 {
                     time += ",255";
                 }
 
-                for (int i = 1; i < 20; i++)
-                {
-                    smsOff += ",0";
-                }
-
-                // Four 25-field blocks: period, distance, angle, saved records, send period, then
-                // 20 week-time values.
-                return $"P:SDataAcquisition:30,0,0,2,30,{time},600,1000,30,10,60,{smsOff},600,0,0,10,600,{smsOff},600,1000,30,20,600,{time},600,0,0,20,600,{smsOff},1200,1000,30,20,600,{smsOff}{Constants.ResponsePacketEndToken}";
+                // One 25-field block, as the pattern reads it: period, distance, angle, saved
+                // records, send period, then 20 week-time values.
+                return $"P:SDataAcquisition:30,0,0,2,30,{time}{Constants.ResponsePacketEndToken}";
             }
         }
 

@@ -12,10 +12,9 @@ namespace FM5XXXConfigurator.Protocol.Parsing
     public class SensorsResponse : IResponsePacket
     {
         /// <summary>
-        /// \w* does not match '.' or '-', so readings like the one in the example, "0.0000", fail
-        /// to match.
+        /// Each reading may hold a sign and a decimal point, as in the example "28.9375".
         /// </summary>
-        private static readonly Regex sensorsRegex = new Regex(@"S:TSensorRam:(?<sensor1>\w*),(?<sensor2>\w*),(?<sensor3>\w*)" + Protocol.Constants.ResponsePacketEndToken, RegexOptions.Compiled | RegexOptions.CultureInvariant);
+        private static readonly Regex sensorsRegex = new Regex(@"S:TSensorRam:(?<sensor1>[-\w.]*),(?<sensor2>[-\w.]*),(?<sensor3>[-\w.]*)" + Protocol.Constants.ResponsePacketEndToken, RegexOptions.Compiled | RegexOptions.CultureInvariant);
         
         private Match _sensorsMatch;
 
@@ -59,8 +58,8 @@ namespace FM5XXXConfigurator.Protocol.Parsing
         /// </summary>
         public string Response
         {
-            // The pattern has no group of this name, so this always returns an empty string.
-            get { return _sensorsMatch.Groups["simpinState"].Value; }
+            // The three readings as the device sent them, comma-separated.
+            get { return string.Join(",", ResponseSensors()); }
         }
     }
 }

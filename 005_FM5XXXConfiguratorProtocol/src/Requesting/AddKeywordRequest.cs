@@ -1,4 +1,3 @@
-using FMUP.Parser;
 using System;
 
 namespace FM5XXXConfigurator.Protocol.Requesting

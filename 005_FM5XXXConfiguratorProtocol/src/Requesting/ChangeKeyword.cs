@@ -1,5 +1,4 @@
 using System;
-using FMUP.Parser;
 
 namespace FM5XXXConfigurator.Protocol.Requesting
 {

@@ -2,7 +2,6 @@ using System.Linq;
 using FM5XXXConfigurator.Common;
 using FM5XXXConfigurator.Protocol.Parsing;
 using FM5XXXConfigurator.Protocol.Parsing.ProfileSetResponse;
-using FMUP.Parser;
 
 namespace FM5XXXConfigurator.Protocol.Requesting
 {

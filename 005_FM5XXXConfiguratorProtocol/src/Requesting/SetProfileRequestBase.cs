@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using FM5XXXConfigurator.Common;
-using FMUP.Parser;
 
 namespace FM5XXXConfigurator.Protocol.Requesting
 {
@@ -216,9 +215,9 @@ namespace FM5XXXConfigurator.Protocol.Requesting
         private static string DecimalToString(object value)
         {
             decimal dValue;
-            // AllowDecimalPoint rejects a sign or group separators, so for example -1.5 is sent as
-            // 0.
-            decimal.TryParse(value.ToString(), NumberStyles.AllowDecimalPoint, CultureInfo.CurrentCulture, out dValue);
+            // A leading sign is allowed, so negative values such as FMS limits keep their sign;
+            // group separators are rejected.
+            decimal.TryParse(value.ToString(), NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.CurrentCulture, out dValue);
             var requestValue = string.Format(Globalization.FormatProvider, "{0}", dValue.ToString(CultureInfo.InvariantCulture.NumberFormat));
             return requestValue;
         }
