@@ -31,6 +31,7 @@ namespace FM5XXXConfigurator
                 AppConfig.Instance.Upgrade();
                 Properties.Settings.Default.Upgrade();
                 AppConfig.Instance.Version = System.Windows.Forms.Application.ProductVersion;
+                AppConfig.Instance.Save();
             }
 
             System.Windows.Forms.Application.EnableVisualStyles();

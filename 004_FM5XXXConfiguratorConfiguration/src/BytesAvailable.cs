@@ -146,13 +146,10 @@ namespace FM5XXXConfigurator.Configuration
         {
             if (CurrentProfile == null) return 0;
 
-            // Events
-            var bs = new BindingSource(CurrentProfile.Scenarios, string.Empty)
-            {
-                Filter = string.Format("ProfileNumber={0}", CurrentProfileNumber)
-            };
-            // Current is the first Scenarios row passing the filter.
-            var currentEventsRow = (DataRowView) bs.Current;
+            // Events. The rows are found with Select: a BindingSource would filter the table's
+            // DefaultView, which the pages' BindingSources share, so each count rebound the pages
+            // and (under Mono) their enable handlers called this count again without end.
+            var currentEventsRow = CurrentProfile.Scenarios.Select(string.Format("ProfileNumber={0}", CurrentProfileNumber))[0];
             int eco = System.Convert.ToInt16(currentEventsRow["EcoDriving"].ToString());
             int speed = System.Convert.ToInt16(currentEventsRow["Overspeeding"].ToString());
             int out2 = System.Convert.ToInt16(currentEventsRow["Out2scenario"].ToString());
@@ -165,15 +162,13 @@ namespace FM5XXXConfigurator.Configuration
 
 
             // Trip
-            bs = new BindingSource(CurrentProfile.Trip, string.Empty) {Filter = "ProfileNumber=" + CurrentProfileNumber};
-            var tripRow = (DataRowView)bs.Current;
+            var tripRow = CurrentProfile.Trip.Select("ProfileNumber=" + CurrentProfileNumber)[0];
             // Enable and Active are multiplied by 2, so 1 costs 2 bytes. Example: eco and trip on,
             // the rest off, gives 4 + 2 = 6.
             var trip = Convert.ToInt16(tripRow["Enable"].ToString())*2;
 
             //AutoGeofencing 
-            bs = new BindingSource(CurrentProfile.AutoGeofencing, string.Empty) { Filter = "ProfileNumber=" + CurrentProfileNumber };
-            var currentRow = (DataRowView)bs.Current;
+            var currentRow = CurrentProfile.AutoGeofencing.Select("ProfileNumber=" + CurrentProfileNumber)[0];
             var autoGeofencing = Convert.ToInt16(currentRow["Active"].ToString())*2;
 
             //Auto CAN

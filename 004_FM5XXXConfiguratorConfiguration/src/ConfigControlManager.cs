@@ -96,7 +96,9 @@ namespace FM5XXXConfigurator.Configuration
 
         public Control GetControl(string qName)
         {
-            return _configControlsTable[qName] as Control;
+            // The table is keyed by Type; the name may be the type's full or short name.
+            var type = _configControlsTable.Keys.OfType<Type>().FirstOrDefault(t => t.FullName == qName || t.Name == qName);
+            return type != null ? this[type] : null;
         }
 
         public Control this[Type t]

@@ -98,11 +98,11 @@ namespace FM5XXXConfigurator.Configuration
 
             if (LoginRequired)
             {
-                HideLoginRequired();
                 loginRequiredLabel.Text = Resources.Required;
             }
             else
             {
+                HideLoginRequired();
                 loginRequiredLabel.Text = Resources.NotRequired;
             }
 

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
+using FM5XXXConfigurator.Configuration.Extensions;
 using FM5XXXConfigurator.Configuration.Properties;
 
 namespace FM5XXXConfigurator.Configuration
@@ -557,7 +558,7 @@ namespace FM5XXXConfigurator.Configuration
             // off is never blocked by it.
             if(senderBox.SelectedIndex == 1)
             {
-                BytesAvailable.CheckBytesAvailable(_profile, CurrentProfileNumber, senderBox);
+                senderBox.DisableIfNoBytesAvailable();
             }
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using FM5XXXConfigurator.Common;
-using FM5XXXConfigurator.Protocol.Configurations;
 using FM5XXXConfigurator.Configuration.ControlsEx;
 
 namespace FM5XXXConfigurator.Configuration
@@ -72,6 +71,16 @@ namespace FM5XXXConfigurator.Configuration
 
         private void iButtonListNumberedDataGridView_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            // The grid reuses its editing text box, so the handlers are removed before they are
+            // added again.
+            var textBox = e.Control as TextBox;
+            if (textBox != null)
+            {
+                textBox.KeyPress -= textBox_KeyPress;
+                textBox.KeyPress += textBox_KeyPress;
+                textBox.LostFocus -= textBox_LostFocus;
+                textBox.LostFocus += textBox_LostFocus;
+            }
         }
 
         private void textBox_LostFocus(object sender, EventArgs e) {

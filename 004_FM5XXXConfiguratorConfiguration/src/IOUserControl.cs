@@ -227,8 +227,8 @@ namespace FM5XXXConfigurator.Configuration
                 // The enable combo only offers Disabled and Enabled, so any stored status at or
                 // above Enabled is shown as Enabled.
                 e.Value = val >= (byte)IOStatus.Enabled
-                              ? IOStatus.Enabled
-                              : IOStatus.Disabled;
+                              ? (byte)IOStatus.Enabled
+                              : (byte)IOStatus.Disabled;
             };
 
             priorityComboBox.DataBindings.Add("SelectedValue", _bindingSource, "Priority");

@@ -1,5 +1,4 @@
 using FM5XXXConfigurator.Common;
-using FM5XXXConfigurator.Protocol.Configurations;
 using System;
 using System.Collections.Generic;
 using System.Data;

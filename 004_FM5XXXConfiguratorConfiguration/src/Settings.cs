@@ -12,8 +12,8 @@ namespace FM5XXXConfigurator.Configuration
     public static class Settings
     {
         /// <summary>
-        /// Flat list of all 13 pages in display order, with each parent node followed directly by
-        /// its children.
+        /// Flat list of all 13 pages (12 without the WPF CAN page) in display order, with each
+        /// parent node followed directly by its children.
         /// </summary>
         public static readonly ConfigControlDescription[] ConfigControls;
 
@@ -83,10 +83,13 @@ namespace FM5XXXConfigurator.Configuration
             // The IO and CAN pages have no children and go straight into the list.
             controls.Add(io);
 
+#if WPF
+            // The CAN page is WPF, so only the WPF build (UseWPF) has it.
             ConfigControlDescription fms = new ConfigControlDescription
                 (Properties.Resources.Settings_CAN, typeof(FmsShellUserControl));
 
             controls.Add(fms);
+#endif
 
             ConfigControls = controls.ToArray();
         }

@@ -9,6 +9,7 @@ using System.Text;
 using System.Data;
 
 using FM5XXXConfigurator.Common;
+using FM5XXXConfigurator.Common.YModem;
 using FM5XXXConfigurator.Protocol.Parsing;
 using FM5XXXConfigurator.Protocol.Requesting;
 using FM5XXXConfigurator.Protocol.FMEventArgs;
@@ -2722,6 +2723,110 @@ namespace FM5XXXConfigurator.Protocol
 
         }
 
+        /// <summary>
+        /// Sends a firmware file by YModem: the device is put into UART boot mode, and once its
+        /// boot loader asks with 'C' the file's blocks go out one by one, then EOT and the empty
+        /// block 0 that ends the session. Each step is reported through
+        /// FileTransmissionProgressChanged, the data blocks with the percentage sent.
+        /// </summary>
+        public void UpdateFirmware(string filePath)
+        {
+            ThreadPool.QueueUserWorkItem(delegate(object state)
+            {
+                if (!Monitor.TryEnter(_port))
+                {
+                    return;
+                }
+                _isBusy = true;
+                try
+                {
+                    var blocks = PacketBuilder.BuildFromFile(filePath).Select(p => p.Buffer).ToList();
+                    blocks.Insert(blocks.Count - 1, new[] { (byte)SpecialSymbols.EOT });
+                    int dataBlocks = blocks.Count - 3;
+
+                    if (TryPingPort())
+                    {
+                        ClearBuffer();
+                        Send(new UartBootModeSetRequest());
+                        DateTime now = DateTime.Now;
+                        bool bootMode;
+                        Debug("***** WAITING FOR UART boot mode *****");
+                        do
+                        {
+                            FillBuffer();
+                            bootMode = _buffer.Length > 0 && _buffer[_buffer.Length - 1] == (char)SpecialSymbols.C;
+                        } while (!bootMode && DateTime.Now.Subtract(now).TotalMilliseconds < GpsSerialPortConstants.WaitUARTBootModeTimeout);
+
+                        if (!bootMode)
+                        {
+                            Debug("***** TIMEOUT *****");
+                            LogBuffer();
+                            OnTimeout(TimeoutReason.ResponseTimeout);
+                            return;
+                        }
+                        OnFileTransmissionProgressChanged(0, TransmissionState.UARTBootModeEntered);
+
+                        // Block 0 (name and size) starts the transmission, EOT ends it, and the
+                        // empty block 0 ends the session.
+                        for (int i = 0; i < blocks.Count; i++)
+                        {
+                            if (!SendYModemBlock(blocks[i]))
+                            {
+                                Debug("***** TIMEOUT AT YMODEM BLOCK {0} *****", i);
+                                LogBuffer();
+                                OnTimeout(TimeoutReason.ResponseTimeout);
+                                return;
+                            }
+                            var step = i == 0 ? TransmissionState.TransmissionStarted
+                                : i <= dataBlocks ? TransmissionState.TransmissionProgressChanged
+                                : i == dataBlocks + 1 ? TransmissionState.TransmissionEnded : TransmissionState.FileTransmitted;
+                            OnFileTransmissionProgressChanged(Math.Min(i, dataBlocks) * 100 / Math.Max(dataBlocks, 1), step);
+                        }
+                    }
+                    else
+                    {
+                        OnDeviceFound(false, PortName);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    LogError("UpdateFirmware().", ex);
+                    OnError(ex);
+                }
+                finally
+                {
+                    Monitor.Exit(_port);
+                    _isBusy = false;
+                }
+            });
+        }
+
+        /// <summary>
+        /// Writes one YModem block (or EOT) and waits for the receiver's ACK. On NAK the block is
+        /// written again, until WaitYModemPacketTimeout has passed since the first write. The
+        /// receiver's 'C' between blocks is ignored.
+        /// </summary>
+        private bool SendYModemBlock(byte[] block)
+        {
+            var now = DateTime.Now;
+            do
+            {
+                ClearBuffer();
+                _port.Write(block, 0, block.Length);
+                string answer;
+                do
+                {
+                    FillBuffer();
+                    answer = _buffer.ToString();
+                } while (answer.IndexOf((char)SpecialSymbols.ACK) < 0 && answer.IndexOf((char)SpecialSymbols.NACK) < 0
+                         && DateTime.Now.Subtract(now).TotalMilliseconds < GpsSerialPortConstants.WaitYModemPacketTimeout);
+
+                if (answer.IndexOf((char)SpecialSymbols.ACK) >= 0) return true;
+                Debug("***** YMODEM BLOCK NOT ACKNOWLEDGED *****");
+            } while (DateTime.Now.Subtract(now).TotalMilliseconds < GpsSerialPortConstants.WaitYModemPacketTimeout);
+            return false;
+        }
+
         #endregion Methods
 
         #region Event invokers
@@ -3429,7 +3534,7 @@ namespace FM5XXXConfigurator.Protocol
                             {
                                 // Setting AbortRerodsReading sends an abort request but still
                                 // finishes the current block. The method returns after that block
-                                // has been reported.
+                                // has been reported, and a host abort is sent to the device then.
                                 if (_abortRecordsReading)
                                 {
                                     Send(new RecordsUploadAbortRequest());
@@ -3488,7 +3593,11 @@ namespace FM5XXXConfigurator.Protocol
                                     OnRecordsDataReceived(false, new byte[0], blockNum);
                                 }
 
-                                if (_abortRecordsReading) return;
+                                if (_abortRecordsReading)
+                                {
+                                    if (response2 == null || !response2.Abort) Send(new RecordsUploadAbortRequest());
+                                    return;
+                                }
                             }
                         }
                     }

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using FM5XXXConfigurator.Common.ExtensionMethods;
-using FM5XXXConfigurator.Configuration.Commands.ConcreteCommands;
 using FM5XXXConfigurator.Configuration.Properties;
 
 namespace FM5XXXConfigurator.Configuration.ControlsEx

@@ -3,7 +3,6 @@ using FM5XXXConfigurator.Configuration.ControlsEx;
 using FM5XXXConfigurator.Configuration.Extensions;
 using System;
 using FM5XXXConfigurator.Configuration.Properties;
-using FM5XXXConfigurator.Protocol.Protocols.Configurations;
 namespace FM5XXXConfigurator.Configuration.FeaturesControls
 {
     public partial class DamUserControl : ConfigurationPanelUserControl, IConfigurationControl

@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using FM5XXXConfigurator.Common.GeneralControls;
 using FM5XXXConfigurator.Configuration.ControlsEx;
 using FM5XXXConfigurator.Configuration.Properties;
 

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Windows.Forms;
 
 using FM5XXXConfigurator.Configuration;
-using FM5XXXConfigurator.Configuration.DataSet;
 
 using Jalterex.Logging;
 

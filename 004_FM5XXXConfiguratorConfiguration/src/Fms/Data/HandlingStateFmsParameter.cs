@@ -13,7 +13,7 @@ namespace FM5XXXConfigurator.Configuration.Fms.Data
     [UsedImplicitly]
     public class HandlingStateFmsParameter : FmsParameter
     {
-        public HandlingStateFmsParameter(string name, int size, string units = null,
+        public HandlingStateFmsParameter(string name, int size = 2, string units = null,
             bool configurable = true)
             : base(name, size, units, configurable)
         {

@@ -13,7 +13,7 @@ namespace FM5XXXConfigurator.Configuration.Fms.Data
     [UsedImplicitly]
     public class MotionFmsParameter : FmsParameter
     {
-        public MotionFmsParameter(string name, int size, string units = null,
+        public MotionFmsParameter(string name, int size = 2, string units = null,
             bool configurable = true)
             : base(name, size, units, configurable)
         {

@@ -14,7 +14,7 @@ namespace FM5XXXConfigurator.Configuration.Fms.Data
     [UsedImplicitly]
     public class OverspeedFmsParameter : FmsParameter
     {
-        public OverspeedFmsParameter(string name, int size, string units = null,
+        public OverspeedFmsParameter(string name, int size = 2, string units = null,
             bool configurable = true)
             : base(name, size, units, configurable)
         {

@@ -13,7 +13,7 @@ namespace FM5XXXConfigurator.Configuration.Fms.Data
     [UsedImplicitly]
     public class PedalFmsParameter : FmsParameter
     {
-        public PedalFmsParameter(string name, int size, string units = null,
+        public PedalFmsParameter(string name, int size = 2, string units = null,
             bool configurable = true)
             : base(name, size, units, configurable)
         {

@@ -14,7 +14,7 @@ namespace FM5XXXConfigurator.Configuration.Fms.Data
     [UsedImplicitly]
     public class PtoFmsParameter : FmsParameter
     {
-        public PtoFmsParameter(string name, int size, string units = null,
+        public PtoFmsParameter(string name, int size = 2, string units = null,
             bool configurable = true)
             : base(name, size, units, configurable)
         {
