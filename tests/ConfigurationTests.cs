@@ -47,7 +47,7 @@ namespace FM5XXXConfigurator.Tests
             + "S:TSensor:0000000000000000,0000000000000000,0000000000000000\rS:DismissTS:0\r\r";
 
         // Profiles 1-4 and the global parameters, parsed and merged as GpsSerialPort.ReadConfiguration does.
-        private static Profile FourProfiles()
+        internal static Profile FourProfiles()
         {
             var profile = new Profile();
             for (var n = 1; n <= 4; n++)

@@ -19,8 +19,8 @@ namespace FM5XXXConfigurator.Configuration.ControlsEx
         /// </summary>
         private readonly System.Collections.Generic.KeyValuePair<byte, string>[] _canTypeIdOptions =
         {
-            new System.Collections.Generic.KeyValuePair<byte, string>(0, Resources.canTypeId_Standard),
-            new System.Collections.Generic.KeyValuePair<byte, string>(1, Resources.canTypeId_Extended)
+            new System.Collections.Generic.KeyValuePair<byte, string>(0, Properties.Resources.canTypeId_Standard),
+            new System.Collections.Generic.KeyValuePair<byte, string>(1, Properties.Resources.canTypeId_Extended)
         };
 
         private string _propertyInputName;
@@ -62,7 +62,7 @@ namespace FM5XXXConfigurator.Configuration.ControlsEx
             var freeBytes = BytesAvailable.Instance.Calculate();
             if (freeBytes < 0)
             {
-                System.Windows.Forms.MessageBox.Show(Resources.NotEnoughSpace);
+                System.Windows.Forms.MessageBox.Show(Properties.Resources.NotEnoughSpace);
                 var iBox = (System.Windows.Controls.CheckBox)sender;
                 iBox.IsChecked = false;
                 e.Handled = true;
@@ -121,8 +121,8 @@ namespace FM5XXXConfigurator.Configuration.ControlsEx
         //INFO: localization
         private void Localize()
         {
-            MostSignificantByteTextBlock.Text = Resources.MostSignificantByte_Short;
-            LeastSignificantByteTextBlock.Text = Resources.LeastSignificantByte_Short;
+            MostSignificantByteTextBlock.Text = Properties.Resources.MostSignificantByte_Short;
+            LeastSignificantByteTextBlock.Text = Properties.Resources.LeastSignificantByte_Short;
         }
 
         [NotifyPropertyChangedInvocator]
