@@ -313,10 +313,11 @@ namespace FM5XXXConfigurator.Tests
             return marshaller;
         });
 
+        // A window stuck in a message box fails the test instead of hanging it.
         public static void Invoke(Action action)
         {
             Exception failure = null;
-            Marshaller.Value.Invoke(new MethodInvoker(() =>
+            var call = Marshaller.Value.BeginInvoke(new MethodInvoker(() =>
             {
                 try
                 {
@@ -327,6 +328,7 @@ namespace FM5XXXConfigurator.Tests
                     failure = e;
                 }
             }));
+            Assert.True(call.AsyncWaitHandle.WaitOne(30000), "the window does not answer");
             if (failure != null)
                 throw new Exception(failure.Message, failure);
         }

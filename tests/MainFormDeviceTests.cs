@@ -48,26 +48,7 @@ namespace FM5XXXConfigurator.Tests
             Directory.Delete(_dir, true);
         }
 
-        // Runs on the window's thread; a window stuck in a message box fails the test instead of
-        // hanging it.
-        private void OnUi(Action<MainForm> body)
-        {
-            Exception failure = null;
-            var call = _ui.Form.BeginInvoke(new MethodInvoker(() =>
-            {
-                try
-                {
-                    body(_ui.Form);
-                }
-                catch (Exception e)
-                {
-                    failure = e;
-                }
-            }));
-            Assert.True(call.AsyncWaitHandle.WaitOne(30000), "the window does not answer");
-            if (failure != null)
-                throw new Exception(failure.Message, failure);
-        }
+        private void OnUi(Action<MainForm> body) => UiThread.Invoke(() => body(_ui.Form));
 
         private string WaitFor(string fieldName, Func<string, bool> done, int seconds = 30)
         {

@@ -18,9 +18,7 @@ namespace FM5XXXConfigurator.Tests
     // The main window's jobs, through its own handlers, on the window's UI thread.
     public class MainFormTests : IClassFixture<MainFormTests.Window>
     {
-        // The main window on its own UI thread, shared by the tests of this class. The thread
-        // keeps its message loop to the end of the run: the shared pages' windows made on it are
-        // served there, whichever window hosts them later.
+        // The main window, shared by the tests of this class, on the UI thread of the shared pages.
         public sealed class Window : IDisposable
         {
             public MainForm Form;
@@ -28,28 +26,22 @@ namespace FM5XXXConfigurator.Tests
 
             public Window()
             {
-                var ready = new ManualResetEvent(false);
-                var thread = new Thread(() =>
+                UiThread.Invoke(() =>
                 {
                     Form = new MainForm();
                     StatusAtStart = Status(Form);
                     Form.Show();
-                    ready.Set();
-                    Application.Run();
-                }) { IsBackground = true };
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                ready.WaitOne();
+                });
             }
 
             public void Dispose()
             {
                 // The page shown is a shared singleton: it is taken out so closing does not dispose it.
-                Form.Invoke(new MethodInvoker(() =>
+                UiThread.Invoke(() =>
                 {
                     Form.Controls.Find("contentPanel", true).Single().Controls.Clear();
                     Form.Close();
-                }));
+                });
             }
         }
 
@@ -63,21 +55,14 @@ namespace FM5XXXConfigurator.Tests
 
         private void OnUi(Action<MainForm> body)
         {
-            Exception failure = null;
-            _ui.Form.Invoke(new MethodInvoker(() =>
+            try
             {
-                try
-                {
-                    body(_ui.Form);
-                }
-                catch (Exception e)
-                {
-                    failure = e;
-                }
-            }));
-            File.Delete(_path);
-            if (failure != null)
-                throw new Exception(failure.Message, failure);
+                UiThread.Invoke(() => body(_ui.Form));
+            }
+            finally
+            {
+                File.Delete(_path);
+            }
         }
 
         private static string Status(MainForm form) =>
