@@ -625,10 +625,10 @@ namespace FM5XXXConfigurator.Protocol
                                                          if (response != null && response.IsValid)
                                                          {
                                                              // Success is reported only when a valid Connect
-                                                             // reply carries a login counter of exactly 5. Any
-                                                             // other counter, or no valid reply, raises
-                                                             // AfterUnlock(false).
-                                                             if (response.LoginCounter == 5)
+                                                             // reply carries a login counter of exactly 5
+                                                             // (MaxLoginCounter). Any other counter, or no valid
+                                                             // reply, raises AfterUnlock(false).
+                                                             if (response.LoginCounter == ConfiguratorSecurity.MaxLoginCounter)
                                                              {
                                                                  OnAfterUnlock(true);
                                                              }
