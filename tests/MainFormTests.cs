@@ -170,5 +170,28 @@ namespace FM5XXXConfigurator.Tests
                 Assert.Equal(string.Format(Resources.GlobalParamsFromProfileFormat, 1), Status(form));
             });
         }
+    
+
+        [Fact]
+        public void AnApnTypedOnTheShownGprsPageIsSaved()
+        {
+            OnUi(form =>
+            {
+                form.OpenProfileFile(WriteFile(EditedDefault()));
+                Selector(form).SwitchNavigationControlToIButton();
+                var tree = Find<TreeView>(form, "navigationTreeView");
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>())
+                    .Single(n => ((ConfigControlDescription)n.Tag).ControlType == typeof(GprsUserControl));
+                var gprsPage = ConfigControlManager.Instance[typeof(GprsUserControl)];
+                gprsPage.Refresh();
+                Find<ComboBox>(gprsPage, "gprsContextActivationComboBox").SelectedIndex = 1;
+                Find<TextBox>(gprsPage, "apnTextBox").Text = "test.apn";
+                form.SaveProfileFile(_path);
+
+                var saved = new Profile();
+                saved.ReadXml(_path);
+                Assert.Equal("test.apn", saved.GPRS.Select("ProfileNumber=1")[0]["Apn"]);
+            });
+        }
     }
 }
