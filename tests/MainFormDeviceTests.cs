@@ -210,6 +210,18 @@ namespace FM5XXXConfigurator.Tests
         }
 
         [Fact]
+        public void ActualProfileAndDeviceInfoAreShown()
+        {
+            Start();
+            Open();
+            var active = string.Format(Resources.ActualProfile_Format, 1);
+            Assert.Equal(active, StatusAfter(form => form.GetActualProfile(), "Active profile", Resources.Timeout));
+            OnUi(form => form.Controls.OfType<StatusStrip>().Single().Items["imeiToolStripStatusLabel"].Text = string.Empty);
+            Assert.Equal(active, StatusAfter(form => form.GetDeviceInfo(), "Active profile", Resources.Timeout));
+            WaitFor("imeiToolStripStatusLabel", text => text == "IMEI: " + Imei);
+        }
+
+        [Fact]
         public void KeywordIsAddedChangedOnlyWithTheCurrentOneAndSwitchedOff()
         {
             Start();

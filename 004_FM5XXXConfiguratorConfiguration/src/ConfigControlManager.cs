@@ -96,9 +96,7 @@ namespace FM5XXXConfigurator.Configuration
 
         public Control GetControl(string qName)
         {
-            // The table is keyed by Type; the name may be the type's full or short name.
-            var type = _configControlsTable.Keys.OfType<Type>().FirstOrDefault(t => t.FullName == qName || t.Name == qName);
-            return type != null ? this[type] : null;
+            return _configControlsTable[qName] as Control;
         }
 
         public Control this[Type t]

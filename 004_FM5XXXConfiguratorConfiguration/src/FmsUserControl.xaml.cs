@@ -253,6 +253,8 @@ namespace FM5XXXConfigurator.Configuration
                     data[i + 2] = "";
                 }
                 DisplayData(data);
+                // WaitingForData is computed from the parameters that now hold values.
+                OnPropertyChanged("WaitingForData");
             }
             else
             {
