@@ -170,8 +170,8 @@ namespace FM5XXXConfigurator.Tests
                 Assert.Equal(string.Format(Resources.GlobalParamsFromProfileFormat, 1), Status(form));
             });
         }
-    
 
+        // Each paint of the GPRS page rebuilds its SMS recipient lists from the profile's tables.
         [Fact]
         public void AnApnTypedOnTheShownGprsPageIsSaved()
         {

@@ -213,7 +213,7 @@ namespace FM5XXXConfigurator.Configuration
                     autorizedPhoneSmsNumbers[i] = new KeyValuePair<byte, string>(i, tempView[i-1]["AuthPhoneNum"].ToString());
                 }
                 var gprsTemp = _profile.GPRS.Select(string.Format("ProfileNumber={0}", CurrentProfileNumber));
-                // Assumes the profile has a GPRS row; an empty view throws here. The stored values
+                // Assumes the profile has a GPRS row; without one, [0] throws here. The stored values
                 // are list positions, so 0 is "None" and n is the nth authorized number in row
                 // order.
                 var home = Convert.ToByte(gprsTemp[0]["SendSmsNumberHome"]);
