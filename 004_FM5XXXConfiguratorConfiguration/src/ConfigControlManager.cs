@@ -96,7 +96,12 @@ namespace FM5XXXConfigurator.Configuration
 
         public Control GetControl(string qName)
         {
-            return _configControlsTable[qName] as Control;
+            foreach (var t in _configControlsTable.Keys.OfType<Type>())
+            {
+                if (t.FullName == qName || t.AssemblyQualifiedName == qName)
+                    return _configControlsTable[t] as Control;
+            }
+            return null;
         }
 
         public Control this[Type t]
