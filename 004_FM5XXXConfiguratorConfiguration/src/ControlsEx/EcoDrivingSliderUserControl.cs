@@ -80,6 +80,11 @@ namespace FM5XXXConfigurator.Configuration.ControlsEx
             this.valueLabel.Text = (this.trackBar.Value * this._increment).ToString(CultureInfo.InvariantCulture);
             if (this._bindingSource != null)
             {
+                foreach (Binding binding in this.trackBar.DataBindings)
+                {
+                    binding.WriteValue();
+                }
+
                 this._bindingSource.EndEdit();
             }
         }
