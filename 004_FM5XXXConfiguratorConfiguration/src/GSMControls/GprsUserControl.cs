@@ -245,7 +245,7 @@ namespace FM5XXXConfigurator.Configuration.GSMControls
 
         /// <summary>
         /// Strips commas and every character at or above 128, and moves the caret one place left
-        /// for each removed character. Typing a comma into "ab|c" gives "ab,|c" then "ab|c" again.
+        /// for each removed character before it. Typing a comma into "ab|c" gives "ab,|c" then "ab|c" again.
         /// Setting Text raises TextChanged once more; that pass finds nothing to remove.
         /// </summary>
         private void ValidateTextBox(TextBox textBox)
@@ -254,16 +254,18 @@ namespace FM5XXXConfigurator.Configuration.GSMControls
             var currentText = textBox.Text;
 
             var sb = new StringBuilder();
+            var position = 0;
             foreach (char symbol in currentText)
             {
                 if (symbol < 128 && symbol != ',')
                 {
                     sb.Append(symbol);
                 }
-                else
+                else if (position < textBox.SelectionStart)
                 {
                     caretIndex--;
                 }
+                position++;
             }
 
             textBox.Text = sb.ToString();
@@ -373,11 +375,16 @@ namespace FM5XXXConfigurator.Configuration.GSMControls
         /// <param name="profileNumber">No of profile</param>
         public void SelectProfile(int profileNumber)
         {
-            // Only the GPRS source is refiltered here.
+            // Both the GPRS and Gsm sources are refiltered here.
             if (_bindingSource != null)
             {
                 _bindingSource.Filter = string.Format("ProfileNumber = {0}",
                                                        profileNumber);
+            }
+            if (_gsmBindingSource != null)
+            {
+                _gsmBindingSource.Filter = string.Format("ProfileNumber = {0}",
+                                                          profileNumber);
             }
         }
 
