@@ -333,7 +333,9 @@ namespace FM5XXXConfigurator.Configuration
                         // order.
                         dataString[i] = selection[i].Value.ToString();
                     }
-                    Clipboard.SetText(String.Join("\r\n", dataString));
+                    string joinedText = String.Join("\r\n", dataString);
+                    if (joinedText.Length > 0)
+                        Clipboard.SetText(joinedText);
                     return;
                 }
 

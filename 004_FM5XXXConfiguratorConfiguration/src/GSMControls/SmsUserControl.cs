@@ -370,7 +370,9 @@ namespace FM5XXXConfigurator.Configuration.GSMControls
 
                         // The CRLF join matches the paste split, so copied cells paste back one
                         // per row.
-                        Clipboard.SetText(string.Join("\r\n", clipboardLines));
+                        string joinedText = string.Join("\r\n", clipboardLines);
+                        if (joinedText.Length > 0)
+                            Clipboard.SetText(joinedText);
 
                         return;
                     }
