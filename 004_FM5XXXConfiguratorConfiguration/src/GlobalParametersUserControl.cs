@@ -241,6 +241,7 @@ namespace FM5XXXConfigurator.Configuration {
       com1ModeComboBox.SelectedIndexChanged -= com1ModeComboBox_SelectedIndexChanged;
       com1ModeComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.COM1Mode], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
       com1ModeComboBox.SelectedIndexChanged += com1ModeComboBox_SelectedIndexChanged;
+      _com1Index = com1ModeComboBox.SelectedIndex;
 
 
       baudrateComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.COM2Baudrate], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
@@ -251,6 +252,7 @@ namespace FM5XXXConfigurator.Configuration {
       modeComboBox.SelectedIndexChanged -= com2ModeComboBox_SelectedIndexChanged;
       modeComboBox.DataBindings.Add("SelectedValue", _paramsBindingSrc[GlobalType.COM2Mode], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
       modeComboBox.SelectedIndexChanged += com2ModeComboBox_SelectedIndexChanged;
+      _com2Index = modeComboBox.SelectedIndex;
 
       binaryTimeoutNumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.BinaryDataprotocolTmo], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
       prefix1NumericUpDown.DataBindings.Add("Text", _paramsBindingSrc[GlobalType.PacketPrefix1], "Value", false, DataSourceUpdateMode.OnPropertyChanged);
@@ -559,7 +561,9 @@ namespace FM5XXXConfigurator.Configuration {
         var textbox = d.Value;
         if (textbox.Text.Length == 0 || !t.Contains(textbox.Text)) {
           var index = Array.IndexOf(inited, false);
+          combo.SelectedIndexChanged -= SensorParamsChanged;
           combo.SelectedIndex = index;
+          combo.SelectedIndexChanged += SensorParamsChanged;
           // The text handler is detached so that filling the box does not immediately write the
           // cells back.
           textbox.TextChanged -= SensorParamsChanged;
