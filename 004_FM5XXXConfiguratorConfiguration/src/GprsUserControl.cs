@@ -237,16 +237,18 @@ namespace FM5XXXConfigurator.Configuration
             string text = textBox.Text;
 
             var sb = new System.Text.StringBuilder();
+            int index = 0;
             foreach (char c in text)
             {
                 if (c < 128 && c != ',')
                 {
                     sb.Append(c);
                 }
-                else
+                else if (index < textBox.SelectionStart)
                 {
                     selectionStart--;
                 }
+                index++;
             }
 
             // Setting Text raises TextChanged again. That second pass finds nothing to remove, so
@@ -344,13 +346,18 @@ namespace FM5XXXConfigurator.Configuration
         }
 
         /// <summary>
-        /// Refilters only the GPRS rows. The Gsm source keeps the filter set in SetDataBindings.
+        /// Refilters both the GPRS and the Gsm rows.
         /// </summary>
         public void SelectProfile(int profileNumber)
         {
             if (_bindingSource != null)
             {
                 _bindingSource.Filter = string.Format("ProfileNumber = {0}", profileNumber);
+            }
+
+            if (_gsmBindingSource != null)
+            {
+                _gsmBindingSource.Filter = string.Format("ProfileNumber = {0}", profileNumber);
             }
         }
 
