@@ -60,8 +60,12 @@ namespace FM5XXXConfigurator.Configuration
                         // so invalid text is not kept in the profile.
                         this._profile.OperatorsList[i]["Code"] = "0";
                         this._profile.OperatorsList[i].ClearErrors();
-                        this.operatorsNumberedDataGridView.UpdateRowErrorText(i);
                     }
+                }
+
+                if (this.operatorsNumberedDataGridView.Rows.Count > 0)
+                {
+                    this.operatorsNumberedDataGridView.UpdateRowErrorText(0, this.operatorsNumberedDataGridView.Rows.Count - 1);
                 }
 
                 _operatorsListBindingSource.EndEdit();
