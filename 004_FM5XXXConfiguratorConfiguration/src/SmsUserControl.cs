@@ -124,13 +124,15 @@ namespace FM5XXXConfigurator.Configuration
             var textBoxContent = textBox.Text;
 
             var sb = new StringBuilder();
+            var index = 0;
             foreach (var character in textBoxContent)
             {
                 //remove unicode characters and not allowed characters
                 if (character < 128 && character != ',')
                     sb.Append(character);
-                else
+                else if (index < textBox.SelectionStart)
                     position--;
+                index++;
             }
             // Setting Text raises TextChanged again. The second pass finds nothing to remove and
             // leaves the text unchanged, so the recursion stops there.
