@@ -192,8 +192,9 @@ namespace FM5XXXConfigurator.Configuration
                 if (_numericUpDownControls.Contains(numericUpDown))
                     SetHighLowNumericUpDownForeColor(highVoltageLevelNumericUpDown.Value >= lowVoltageLevelNumericUpDown.Value);
 
-                // Changes low level value if it is greater than high level value
-                if (highVoltageLevelNumericUpDown.Value < lowVoltageLevelNumericUpDown.Value)
+                // Changes low level value if it is greater than high level value while the voltage
+                // inputs are disabled; enabled inputs keep the entry, show red and swap on leave.
+                if (!lowVoltageLevelNumericUpDown.Enabled && highVoltageLevelNumericUpDown.Value < lowVoltageLevelNumericUpDown.Value)
                     lowVoltageLevelNumericUpDown.Value = highVoltageLevelNumericUpDown.Value;
             }
         }
