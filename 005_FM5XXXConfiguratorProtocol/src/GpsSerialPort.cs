@@ -559,12 +559,9 @@ namespace FM5XXXConfigurator.Protocol
 
                                                          ClearBuffer();
                                                          Duration responseTime = new Duration();
-                                                         // now is taken once, before the unlock request, and
-                                                         // never reset inside the retry loop. The
-                                                         // WaitConnectTimeout window therefore counts from
-                                                         // the first send. After it has passed, each later
-                                                         // attempt reads the port only once before giving up
-                                                         // on that attempt.
+                                                         // now is taken before the unlock request and taken
+                                                         // again after each Connect request, so every attempt
+                                                         // gets its own WaitConnectTimeout window.
                                                          var now = DateTime.Now;
 
                                                          Send(new UnlockRequest(key));
@@ -584,6 +581,7 @@ namespace FM5XXXConfigurator.Protocol
                                                              ClearBuffer();
 
                                                              Send(new ConnectRequest());
+                                                             now = DateTime.Now;
                                                              do
                                                              {
                                                                  FillBuffer();
@@ -2296,7 +2294,15 @@ namespace FM5XXXConfigurator.Protocol
                     }
                     else
                     {
-                        OnProfileReceived(new ProfileReceivedEventArgs(ProfileReceivedResult.NotReceived, null));
+                        var notReceivedArgs = new ProfileReceivedEventArgs(ProfileReceivedResult.NotReceived, null);
+                        if (verify)
+                        {
+                            OnProfileForVerificationReceived(notReceivedArgs);
+                        }
+                        else
+                        {
+                            OnProfileReceived(notReceivedArgs);
+                        }
                         OnDeviceFound(false, PortName);
                     }
                 }
@@ -2509,14 +2515,14 @@ namespace FM5XXXConfigurator.Protocol
                             {
                                 OnMessagereceived(string.Format("{0} flashing failed", profileType), MessageStatus.Error);
                             }
-                            // The first type's send result is kept. It is replaced only when it is
-                            // false and a later type's result is null. For example, true then
-                            // false stays true, and false then null becomes null, which is
-                            // reported as not sent.
-                            resultCompleate = resultCompleate == null
-                                              || ((bool) resultCompleate == false && resultSend == null)
+                            // Each type's send result is combined with AND into the overall result.
+                            // A null result, where a type sent nothing, leaves the overall result
+                            // as it was. For example, true then false becomes false.
+                            resultCompleate = resultSend == null
+                                              ? resultCompleate
+                                              : resultCompleate == null
                                                   ? resultSend
-                                                  : resultCompleate;
+                                                  : resultCompleate & resultSend;
                         }
 
                         if (resultCompleate != null && resultCompleate == true)
