@@ -161,8 +161,8 @@ namespace FM5XXXConfigurator.Protocol.Parsing
             get 
             {
                 string res = string.Empty;
-                // Forty zero fields joined by commas after the prefix, followed by the end token.
-                for (int i = 0; i < 40; i++)
+                // Thirty-eight zero fields joined by commas after the prefix, followed by the end token.
+                for (int i = 0; i < 38; i++)
                 {
                     res += "0,";
                 }
