@@ -66,9 +66,10 @@ namespace FM5XXXConfigurator.Protocol.Parsing
                 retVal &= parseResult;
                 if (!suppliedResponseParsed)
                 {
-                    // Maps each rejected reply to the default used in its place; two identical
-                    // rejected replies would make Add throw.
-                    validatedResponses.Add(responses[id].Response, parsers[id].DefaultValue);
+                    // Maps each rejected reply to the default used in its place; a reply already
+                    // mapped keeps its first default.
+                    if (!validatedResponses.ContainsKey(responses[id].Response))
+                        validatedResponses.Add(responses[id].Response, parsers[id].DefaultValue);
                 }
                 _log.DebugFormat("{1} - PARSING PACKET: {0}", responses[id].Response, parseResult? "OK":"FAILED");
                 _log.DebugFormat("suppliedResponseParsed {0}, parsers[id].DefaultValue={1}", suppliedResponseParsed? "OK":"FAILED", parsers[id].DefaultValue);
