@@ -46,11 +46,11 @@ namespace FM5XXXConfigurator.Protocol.Parsing
                 byte.TryParse(m.Groups["canMode"].Value, NumberStyles.Integer, Globalization.FormatProvider, out canmode);
                 profile._Profile.Select(string.Format("ProfileNumber={0}", profileNumber))[0]["CanMode"] = canmode;
 
-                // With a trailing comma Split yields one empty extra element, so a length that is
-                // not a multiple of four makes dataStrings[i + 1] throw.
+                // With a trailing comma Split yields one empty extra element, so the length may
+                // not be a multiple of four; the loop stops before an incomplete group.
                 var dataStrings = m.Groups["data"].Value.Split(',');
                 // Steps four fields at a time: type, output data mask, CAN ID and enabled flag.
-                for (var i = 0; i < dataStrings.Length; i += 4)
+                for (var i = 0; i + 3 < dataStrings.Length; i += 4)
                 {
                     Profile.CANConfigRow connconfig = profile.CANConfig.NewCANConfigRow();
                     connconfig.CANConfigId = profile.CanConfigId(profileNumber);
