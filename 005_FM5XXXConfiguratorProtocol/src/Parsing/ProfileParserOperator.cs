@@ -23,9 +23,9 @@ namespace FM5XXXConfigurator.Protocol.Parsing
 
             if (match.Success)
             {
-                // RemoveEmptyEntries drops empty codes, so fewer than 50 entries can remain and
-                // indexing to 50 below then throws.
-                var operatorCodes = match.Groups["operatorCodes"].Value.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                // Empty codes are kept, so all 50 entries remain (plus a trailing empty one
+                // after the last comma).
+                var operatorCodes = match.Groups["operatorCodes"].Value.Split(new[] { ',' }, StringSplitOptions.None);
                 int i;
                 for (i = 0;i < 50;i++)
                 {
