@@ -37,7 +37,11 @@ namespace FM5XXXConfigurator.Protocol.Requesting
 
         public int GetHashCode(object obj)
         {
-            return obj.GetHashCode();
+            double value = (double)obj;
+            int precision = Math.Abs(Math.Round(value, 0)).ToString(CultureInfo.InvariantCulture).Length;
+            precision = precision >= Precision ? 0 : Precision - precision;
+            double rounded = Math.Round(value * Math.Pow(10, precision)) / Math.Pow(10, precision);
+            return rounded == 0 ? 0 : rounded.GetHashCode();
         }
 
     }
