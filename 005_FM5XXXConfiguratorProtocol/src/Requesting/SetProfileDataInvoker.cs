@@ -28,7 +28,7 @@ namespace FM5XXXConfigurator.Protocol.Requesting
                         ConstructorInfo constructorInfo =
                             type.GetConstructor(new System.Type[] { typeof(Profile), typeof(int) });
                         // A missing constructor or a failing constructor throws here. The catch
-                        // then ends the scan and keeps only the packets built so far.
+                        // then logs the failure and passes it on to the caller.
                         IRequestPacket packet = (IRequestPacket)constructorInfo.Invoke(new object[] { profile, profileNumber });
                         Array.Resize<IRequestPacket>(ref _packets, _packets.Length + 1);
                         _packets[_packets.Length - 1] = packet;
@@ -37,11 +37,9 @@ namespace FM5XXXConfigurator.Protocol.Requesting
             }
             catch (Exception e)
             {
-                // The failure is logged only when debug logging is on.
-                if (_log.IsDebugEnabled)
-                {
-                    _log.ErrorFormat("SetProfileDataInvoker().", e);
-                }
+                // The failure is always logged, then passed on.
+                _log.ErrorFormat("SetProfileDataInvoker(): {0}", e);
+                throw;
             }            
         }
 
