@@ -244,6 +244,42 @@ namespace FM5XXXConfigurator.Tests
             });
         }
 
+        // Typing a new high voltage passes through values below the low one ("2" of "20000").
+        [Fact]
+        public void TypingAHighVoltageKeepsTheLowOne()
+        {
+            OnUi((selector, profile) =>
+            {
+                var high = Find<NumericUpDown>(ShowPage(selector, typeof(SystemUserControl)), "highVoltageLevelNumericUpDown");
+                high.Text = "2";
+                high.Text = "20000";
+                selector.CommitData();
+                Assert.Equal(20000, Convert.ToInt32(Cell(profile.Tables["System"], 2, "HighVoltageLevel")));
+                Assert.Equal(14000, Convert.ToInt32(Cell(profile.Tables["System"], 2, "LowVoltageLevel")));
+            });
+        }
+
+        // The page shown for the first time with three stored temperature sensor IDs keeps all three.
+        [Fact]
+        public void GlobalParametersPageKeepsTheStoredSensorIds()
+        {
+            UiThread.Invoke(() =>
+            {
+                var profile = FourProfiles();
+                var ids = new[] { "1000000000000001", "2000000000000002", "3000000000000003" };
+                var cells = new[] { "35", "36", "37" }.Select(id => profile.GlobalParameters.FindById(id)).ToArray();
+                for (var i = 0; i < 3; i++)
+                    cells[i].Value = ids[i];
+                using (var form = new Form())
+                {
+                    var page = new GlobalParametersUserControl { Profile = profile };
+                    form.Controls.Add(page);
+                    page.SetDataBindings();
+                }
+                Assert.Equal(ids, cells.Select(c => c.Value));
+            });
+        }
+
         // Enabling an I/O element, a scenario, the trip or auto geofencing takes record bytes.
         [Theory]
         [InlineData(typeof(IOUserControl), "enableComboBox", 2)]

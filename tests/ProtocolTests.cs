@@ -85,6 +85,20 @@ namespace FM5XXXConfigurator.Tests
             Assert.Equal(50, profile.IButtonList.Rows.Count);
         }
 
+        // Both patterns allow these: an empty operator code and a comma after the last CAN entry.
+        [Fact]
+        public void EmptyOperatorCodesAndATrailingCanCommaAreRead()
+        {
+            var reply = (string[])ProfileReply.Clone();
+            reply[9] = "P:SOperator:24601,," + Rep("0", 48) + ",360000\r";
+            reply[15] = "P:CAN:250,1," + Rep("1,1A2B,FF00,3", 10) + ",\r";
+
+            var profile = ReadProfile(reply, out var parsed, out _);
+            Assert.True(parsed);
+            Assert.Equal(new[] { "24601", "", "0" }, profile.OperatorsList.Take(3).Select(r => r.Code));
+            Assert.Equal(10, profile.CANConfig.Rows.Count);
+        }
+
         [Fact]
         public void GlobalParametersReplyFillsTheRowsAndGivesTheWriteBackLines()
         {
