@@ -7,8 +7,8 @@
 # started below inherits; the shell line it prints tells how to stop it.
 set -eu
 cd "$(dirname "$0")"
-dotnet build 003_FM5XXXConfigurator/FM5XXXConfigurator.csproj -c Debug -nologo -v q
-EXE=003_FM5XXXConfigurator/bin/Debug/net48/FM5XXXConfigurator.exe
+dotnet build FM5XXXConfigurator/FM5XXXConfigurator.csproj -c Debug -nologo -v q
+EXE=FM5XXXConfigurator/bin/Debug/net48/FM5XXXConfigurator.exe
 
 if [ -n "${DISPLAY:-}" ]; then
   exec mono "$EXE"
