@@ -59,7 +59,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
 
         public Int16 ID
         {
-            get { return 12; }
+            get { return (short)ParserID.Autogeofencing; }
         }
     }
 }

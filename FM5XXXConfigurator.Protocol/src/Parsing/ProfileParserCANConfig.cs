@@ -91,7 +91,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
 
         public Int16 ID
         {
-            get { return 16; }
+            get { return (short)ParserID.CANconfig; }
         }
     }
 }

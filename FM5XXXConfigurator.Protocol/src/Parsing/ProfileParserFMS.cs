@@ -33,30 +33,30 @@ namespace FM5XXXConfigurator.Protocol.Parsing
         /// </returns>
         public bool Fill(string input, Profile profile, int profileNumber, out bool suppliedInputParsed)
         {
-            Match Regex = FMSRegex.Match(input);
-            suppliedInputParsed = Regex.Success;
+            Match match = FMSRegex.Match(input);
+            suppliedInputParsed = match.Success;
 			// Falls back to the all-zero default so the profile always gets a full 53-row FMS
 			// table. The out flag tells the caller the device data was not used.
 			if(!suppliedInputParsed)
 			{
 			    input = DefaultValue;
-			    Regex = FMSRegex.Match(input);
+			    match = FMSRegex.Match(input);
 			}
-            if (Regex.Success)
+            if (match.Success)
             {
                 // Clears the FMS table for every profile, not just profileNumber.
                 profile.FMS.Clear();
-                uint uTemp = 0;
-                // On a failed parse uTemp becomes 0, and 0 is stored.
-                uint.TryParse(Regex.Groups["baudrate"].Value, NumberStyles.Integer, Globalization.FormatProvider, out uTemp);
+                uint fmsBaudrate = 0;
+                // On a failed parse fmsBaudrate becomes 0, and 0 is stored.
+                uint.TryParse(match.Groups["baudrate"].Value, NumberStyles.Integer, Globalization.FormatProvider, out fmsBaudrate);
                 // Expects exactly one profile row with this number. An empty Select result throws
                 // an index exception.
-                profile._Profile.Select("ProfileNumber=" + profileNumber.ToString())[0]["FmsBaudrate"] = uTemp;
+                profile._Profile.Select("ProfileNumber=" + profileNumber.ToString())[0]["FmsBaudrate"] = fmsBaudrate;
                 byte networkProtocol = 0;
-                byte.TryParse(Regex.Groups["networkProtocol"].Value, NumberStyles.Integer, Globalization.FormatProvider, out networkProtocol);
+                byte.TryParse(match.Groups["networkProtocol"].Value, NumberStyles.Integer, Globalization.FormatProvider, out networkProtocol);
                 profile._Profile.Select("ProfileNumber=" + profileNumber.ToString())[0]["VehicleNetworkProtocol"] = networkProtocol;
 
-                string[] vals = Regex.Groups["data"].Value.Split(new char[] { ',' });
+                string[] vals = match.Groups["data"].Value.Split(new char[] { ',' });
 
                 // Steps through the 212 values four at a time, giving one row per group: send,
                 // acquisition, low, high.
@@ -124,7 +124,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
         public short ID 
         {
             // The packet identifier this parser answers to.
-            get { return 17; }
+            get { return (short)ParserID.FMS; }
         }
     }
 }

@@ -75,6 +75,6 @@ namespace FM5XXXConfigurator.Protocol.Parsing
             }
         }
 
-        public short ID => 4;
+        public short ID => (short)ParserID.Geofence;
     }
 }

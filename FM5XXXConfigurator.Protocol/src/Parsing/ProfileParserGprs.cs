@@ -64,6 +64,6 @@ namespace FM5XXXConfigurator.Protocol.Parsing
             }
         }
 
-        public short ID => 6;
+        public short ID => (short)ParserID.Gprs;
     }
 }

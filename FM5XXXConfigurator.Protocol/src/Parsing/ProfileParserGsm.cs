@@ -54,7 +54,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
 
         public Int16 ID
         {
-            get { return 5; }
+            get { return (short)ParserID.Gsm; }
         }
     }
 }

@@ -57,7 +57,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
 
         public Int16 ID
         {
-            get { return 14; }
+            get { return (short)ParserID.IButton; }
         }
     }
 }

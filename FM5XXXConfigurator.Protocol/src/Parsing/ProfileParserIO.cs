@@ -88,6 +88,6 @@ namespace FM5XXXConfigurator.Protocol.Parsing
             }
         }
 
-        public short ID => 15;
+        public short ID => (short)ParserID.IO;
     }
 }

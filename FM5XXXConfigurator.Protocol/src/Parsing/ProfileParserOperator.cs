@@ -62,6 +62,6 @@ namespace FM5XXXConfigurator.Protocol.Parsing
             }
         }
 
-        public short ID => 10;
+        public short ID => (short)ParserID.Operator;
     }
 }

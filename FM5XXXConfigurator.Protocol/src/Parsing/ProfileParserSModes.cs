@@ -84,6 +84,6 @@ namespace FM5XXXConfigurator.Protocol.Parsing
             }
         }
 
-        public short ID => 3;
+        public short ID => (short)ParserID.SModes;
     }
 }

@@ -67,6 +67,6 @@ namespace FM5XXXConfigurator.Protocol.Parsing
             }
         }
 
-        public short ID => 13;
+        public short ID => (short)ParserID.Scenarios;
     }
 }

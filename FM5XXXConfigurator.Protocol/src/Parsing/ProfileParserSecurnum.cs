@@ -49,6 +49,6 @@ namespace FM5XXXConfigurator.Protocol.Parsing
             }
         }
 
-        public short ID => 8;
+        public short ID => (short)ParserID.Securnum;
     }
 }

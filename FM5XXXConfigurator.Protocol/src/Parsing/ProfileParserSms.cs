@@ -45,6 +45,6 @@ namespace FM5XXXConfigurator.Protocol.Parsing
             }
         }
 
-        public short ID => 7;
+        public short ID => (short)ParserID.Sms;
     }
 }

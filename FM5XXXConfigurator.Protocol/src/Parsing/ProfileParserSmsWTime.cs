@@ -25,7 +25,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
             {
                 var row = profile.SSMSWTime.NewSSMSWTimeRow();
                 row.ProfileNumber = profileNumber;
-                row.WeekTime = match.Groups["smsWeekTime"].Value.ToString();
+                row.WeekTime = match.Groups["smsWeekTime"].Value;
                 profile.SSMSWTime.AddSSMSWTimeRow(row);
                 return true;
             }
@@ -48,6 +48,6 @@ namespace FM5XXXConfigurator.Protocol.Parsing
             }
         }
 
-        public short ID => 9;
+        public short ID => (short)ParserID.SmsWTime;
     }
 }

@@ -37,6 +37,6 @@ namespace FM5XXXConfigurator.Protocol.Parsing
 
         public string DefaultValue => this.input;
 
-        public short ID => 1;
+        public short ID => (short)ParserID.Start_Profile;
     }
 }

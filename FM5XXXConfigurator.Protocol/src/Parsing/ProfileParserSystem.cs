@@ -73,6 +73,6 @@ namespace FM5XXXConfigurator.Protocol.Parsing
             }
         }
 
-        public short ID => 2;
+        public short ID => (short)ParserID.System;
     }
 }

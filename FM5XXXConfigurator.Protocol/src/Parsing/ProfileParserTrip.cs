@@ -47,6 +47,6 @@ namespace FM5XXXConfigurator.Protocol.Parsing
             }
         }
 
-        public short ID => 11;
+        public short ID => (short)ParserID.Trip;
     }
 }

@@ -19,6 +19,6 @@ namespace FM5XXXConfigurator.Protocol.Parsing
             }
         }
 
-        public short ID => 18;
+        public short ID => (short)ParserID.Version;
     }
 }
