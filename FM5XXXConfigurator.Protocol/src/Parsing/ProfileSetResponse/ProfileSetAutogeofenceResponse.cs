@@ -8,9 +8,9 @@ namespace FM5XXXConfigurator.Protocol.Parsing.ProfileSetResponse
         /// <summary>
         /// Matches the acknowledgement the device sends after processing the autogeofence setting.
         /// </summary>
-        private static readonly Regex systemRegex = new Regex($@"\[PARAM\.PARSER\]\->SAUTOGEOFENCE processed{Constants.ResponsePacketEndToken}");
+        private static readonly Regex responseRegex = new Regex($@"\[PARAM\.PARSER\]\->SAUTOGEOFENCE processed{Constants.ResponsePacketEndToken}");
 
-        public ProfileSetAutogeofenceResponse(string input) : base(systemRegex, input)
+        public ProfileSetAutogeofenceResponse(string input) : base(responseRegex, input)
         {
         }
     }

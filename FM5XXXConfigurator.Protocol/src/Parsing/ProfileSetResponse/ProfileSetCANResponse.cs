@@ -9,10 +9,10 @@ namespace FM5XXXConfigurator.Protocol.Parsing.ProfileSetResponse
     /// </summary>
     public class ProfileSetCANResponse : ResponsePacketBase
     {
-        private static readonly Regex systemRegex = new Regex(@"\[PARAM\.PARSER\]\->SSMS processed" + Constants.ResponsePacketEndToken);
+        private static readonly Regex responseRegex = new Regex(@"\[PARAM\.PARSER\]\->SSMS processed" + Constants.ResponsePacketEndToken);
 
         public ProfileSetCANResponse(string input)
-            : base(systemRegex, String.Empty)
+            : base(responseRegex, String.Empty)
         {
 
         }

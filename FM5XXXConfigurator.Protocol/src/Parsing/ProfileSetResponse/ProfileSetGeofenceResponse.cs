@@ -9,10 +9,10 @@ namespace FM5XXXConfigurator.Protocol.Parsing.ProfileSetResponse
     /// </summary>
     internal class ProfileSetGeofenceResponse : ResponsePacketBase
     {
-        private static readonly Regex systemRegex = new Regex(@"\[PARAM\.PARSER\]\->SGEOFENCE processed" + Constants.ResponsePacketEndToken);
+        private static readonly Regex responseRegex = new Regex(@"\[PARAM\.PARSER\]\->SGEOFENCE processed" + Constants.ResponsePacketEndToken);
 
         public ProfileSetGeofenceResponse(string input)
-            : base(systemRegex, input)
+            : base(responseRegex, input)
         {
         }
     }

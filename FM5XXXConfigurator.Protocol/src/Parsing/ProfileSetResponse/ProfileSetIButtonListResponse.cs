@@ -7,10 +7,10 @@ namespace FM5XXXConfigurator.Protocol.Parsing.ProfileSetResponse
     /// </summary>
     internal class ProfileSetIButtonListResponse : ResponsePacketBase
     {
-        private static readonly Regex systemRegex = new Regex(@"\[PARAM\.PARSER\]\->SIBUTTONS processed" + Constants.ResponsePacketEndToken);
+        private static readonly Regex responseRegex = new Regex(@"\[PARAM\.PARSER\]\->SIBUTTONS processed" + Constants.ResponsePacketEndToken);
 
         public ProfileSetIButtonListResponse(string input)
-            : base(systemRegex, input)
+            : base(responseRegex, input)
         {
         }
     }

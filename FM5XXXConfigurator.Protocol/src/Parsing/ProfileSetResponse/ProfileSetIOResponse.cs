@@ -8,11 +8,11 @@ namespace FM5XXXConfigurator.Protocol.Parsing.ProfileSetResponse
     /// </summary>
     internal class ProfileSetIOResponse : ResponsePacketBase
     {
-        private static readonly Regex systemRegex = new Regex(@"\[PARAM\.PARSER\]\->IO processed" + Constants.ResponsePacketEndToken);
+        private static readonly Regex responseRegex = new Regex(@"\[PARAM\.PARSER\]\->IO processed" + Constants.ResponsePacketEndToken);
 
 
         public ProfileSetIOResponse(string input)
-            : base(systemRegex, input)
+            : base(responseRegex, input)
         {
         }
     }

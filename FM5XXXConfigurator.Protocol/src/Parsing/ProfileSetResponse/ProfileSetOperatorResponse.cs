@@ -7,10 +7,10 @@ namespace FM5XXXConfigurator.Protocol.Parsing.ProfileSetResponse
     /// </summary>
     internal class ProfileSetOperatorResponse : ResponsePacketBase
     {
-        private static readonly Regex systemRegex = new Regex(@"\[PARAM\.PARSER\]\->SOPERATOR processed" + Constants.ResponsePacketEndToken);
+        private static readonly Regex responseRegex = new Regex(@"\[PARAM\.PARSER\]\->SOPERATOR processed" + Constants.ResponsePacketEndToken);
 
         public ProfileSetOperatorResponse(string input)
-            : base(systemRegex, input)
+            : base(responseRegex, input)
         {
 
         }

@@ -9,9 +9,9 @@ namespace FM5XXXConfigurator.Protocol.Parsing.ProfileSetResponse
     /// </summary>
     internal class ProfileSetSModesResponse : ResponsePacketBase
     {
-        private static readonly Regex systemRegex = new Regex(@"\[PARAM\.PARSER\]\->SDATAACQUISITION processed" + Constants.ResponsePacketEndToken);
+        private static readonly Regex responseRegex = new Regex(@"\[PARAM\.PARSER\]\->SDATAACQUISITION processed" + Constants.ResponsePacketEndToken);
 
-        public ProfileSetSModesResponse(string input) : base(systemRegex, input)
+        public ProfileSetSModesResponse(string input) : base(responseRegex, input)
         {
 
         }

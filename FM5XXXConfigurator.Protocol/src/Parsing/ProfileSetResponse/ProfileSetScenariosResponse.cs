@@ -8,11 +8,11 @@ namespace FM5XXXConfigurator.Protocol.Parsing.ProfileSetResponse
     /// </summary>
     internal class ProfileSetScenariosResponse : ResponsePacketBase
     {
-        private static readonly Regex systemRegex = new Regex(@"\[PARAM\.PARSER\]\->SSCENARIOS processed" + Constants.ResponsePacketEndToken);
+        private static readonly Regex responseRegex = new Regex(@"\[PARAM\.PARSER\]\->SSCENARIOS processed" + Constants.ResponsePacketEndToken);
 
 
         public ProfileSetScenariosResponse(string input)
-            : base(systemRegex, input)
+            : base(responseRegex, input)
         {
         }
     }

@@ -8,10 +8,10 @@ namespace FM5XXXConfigurator.Protocol.Parsing.ProfileSetResponse
     /// </summary>
     internal class ProfileSetSecurnumResponse : ResponsePacketBase
     {
-        private static readonly Regex systemRegex = new Regex(@"\[PARAM\.PARSER\]\->SSECURNUM processed" + Constants.ResponsePacketEndToken);
+        private static readonly Regex responseRegex = new Regex(@"\[PARAM\.PARSER\]\->SSECURNUM processed" + Constants.ResponsePacketEndToken);
 
         public ProfileSetSecurnumResponse(string input)
-            : base(systemRegex, input)
+            : base(responseRegex, input)
         {
         }
     }

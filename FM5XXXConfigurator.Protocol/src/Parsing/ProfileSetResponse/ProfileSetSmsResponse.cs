@@ -7,10 +7,10 @@ namespace FM5XXXConfigurator.Protocol.Parsing.ProfileSetResponse
     /// </summary>
     internal class ProfileSetSmsResponse : ResponsePacketBase
     {
-        private static readonly Regex systemRegex = new Regex(@"\[PARAM\.PARSER\]\->SSMS processed" + Constants.ResponsePacketEndToken);
+        private static readonly Regex responseRegex = new Regex(@"\[PARAM\.PARSER\]\->SSMS processed" + Constants.ResponsePacketEndToken);
 
         public ProfileSetSmsResponse(string input)
-            : base(systemRegex, input)
+            : base(responseRegex, input)
         {
 
         }
