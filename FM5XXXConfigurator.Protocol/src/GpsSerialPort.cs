@@ -291,7 +291,7 @@ namespace FM5XXXConfigurator.Protocol
                         }
                     };
 
-                    action.BeginInvoke(ar => { var a = (SerialPort)ar.AsyncState; }, _port);
+                    action.BeginInvoke(ar => { }, _port);
                 }
                 catch
                 {
@@ -2124,7 +2124,7 @@ namespace FM5XXXConfigurator.Protocol
                                         break;
                                     }
                             }
-                        } while (needRepeat && attemps < 5);
+                        } while (needRepeat && attemps < GpsSerialPortConstants.FMS_READ_ATTEMPTS);
 
                         if (needRepeat)
                         {
@@ -2259,7 +2259,7 @@ namespace FM5XXXConfigurator.Protocol
                                         }
                                 }
 
-                            } while (repeatNeeded && attemps < 4);
+                            } while (repeatNeeded && attemps < GpsSerialPortConstants.PROFILE_READ_ATTEMPS);
 
                             if (repeatNeeded)//Read profile faiulure
                             {
@@ -3336,7 +3336,7 @@ namespace FM5XXXConfigurator.Protocol
 
             // Fewer than 18 packets triggers a buffer dump to the log, to show what arrived when a
             // profile came back short.
-            if (responseDictionary.Count < 18)
+            if (responseDictionary.Count < PareserIdEnumLength)
             {
                 FillBuffer();
                 LogBuffer();
@@ -3354,7 +3354,7 @@ namespace FM5XXXConfigurator.Protocol
             bool isFirstPacket = false;
             bool isEndPacket = false;
             bool isSuppliedInput = false;
-            Dictionary<string, string> adgSensor = null;
+            Dictionary<string, string> validatedResponses = null;
 
             Debug("Profile parsing started. Total packets to parse {0}", responseDictionary.Count);
             profile = new Profile();
@@ -3366,7 +3366,7 @@ namespace FM5XXXConfigurator.Protocol
             if (responseDictionary.Count == PareserIdEnumLength)
             {
                 IResponsePacket firstPacket = responseDictionary[1];
-                IResponsePacket endPacket = responseDictionary[(short)PareserIdEnumLength];
+                IResponsePacket endPacket = responseDictionary[PareserIdEnumLength];
 
                 if (ProfileConstants.ProfileStartPacketRegex.IsMatch(firstPacket.Response))
                 {
@@ -3377,7 +3377,7 @@ namespace FM5XXXConfigurator.Protocol
                     isEndPacket = true;
                 }
 
-                parsedSuccessfully = _profileParser.Fill(responseDictionary, profile, ProfileNumber, out isSuppliedInput, out adgSensor);
+                parsedSuccessfully = _profileParser.Fill(responseDictionary, profile, ProfileNumber, out isSuppliedInput, out validatedResponses);
             }
             Debug("Profile parsing completed. Result={0}, firstPacket={1},lastPacket={2}, suppliedInputParsed={3}",
                                   parsedSuccessfully, isFirstPacket, isEndPacket, isSuppliedInput);
@@ -3386,7 +3386,7 @@ namespace FM5XXXConfigurator.Protocol
             // not take the supplied-input path.
             if (parsedSuccessfully && !isSuppliedInput)
             {
-                OnDataValidated(adgSensor);
+                OnDataValidated(validatedResponses);
             }
 
             // Ok needs both the start and end packets plus data for one profile. A profile that is
@@ -3535,7 +3535,7 @@ namespace FM5XXXConfigurator.Protocol
                         {
                             int blocksSum = response.DataBlocks;
                             Send(new RecordsUploadRequest());
-                            RecordsDataResponse response2 = null;
+                            RecordsDataResponse blockResponse = null;
                             for (int i = 0; i < blocksSum; i++)
                             {
                                 // Setting AbortRerodsReading sends an abort request but still
@@ -3547,7 +3547,7 @@ namespace FM5XXXConfigurator.Protocol
                                 }
                                 var blockNum = i + 1;
                                 Debug("***** READING Records DATA Block #{0} out of {1} *****", blockNum, blocksSum);
-                                response2 = null;
+                                blockResponse = null;
                                 now = DateTime.Now;
                                 responseTime = new TimeSpan();
                                 // Block data is binary, so it is read as raw bytes instead of
@@ -3562,12 +3562,12 @@ namespace FM5XXXConfigurator.Protocol
                                             var buffer = new byte[_port.BytesToRead];
                                             _port.Read(buffer, 0, buffer.Length);
                                             ms.Write(buffer, 0, buffer.Length);
-                                            response2 = new RecordsDataResponse(ms);
+                                            blockResponse = new RecordsDataResponse(ms);
                                             // If the device aborts, the abort flag is set. This
                                             // ends the upload after the current block is reported,
                                             // and it also stays set for the next ReadRecords until
                                             // the caller resets it.
-                                            if (response2.Abort)
+                                            if (blockResponse.Abort)
                                             {
                                                 Debug("***** READING Records aborted by device *****");
                                                 _abortRecordsReading = true;
@@ -3575,7 +3575,7 @@ namespace FM5XXXConfigurator.Protocol
                                             }
                                         }
                                         responseTime = DateTime.Now.Subtract(now);
-                                        if (response2 != null && response2.IsValid) break;
+                                        if (blockResponse != null && blockResponse.IsValid) break;
                                     } while (responseTime.TotalMilliseconds < GpsSerialPortConstants.WaitRecordsDataTimeout);
                                     Debug("{0}", GpsSerialPortConstants.Encoding.GetString(ms.ToArray()));
                                 }
@@ -3585,12 +3585,12 @@ namespace FM5XXXConfigurator.Protocol
                                 // Each block is acknowledged only after it has been parsed as
                                 // valid. An invalid block is reported with an empty array and gets
                                 // no acknowledgement.
-                                if (response2 != null && response2.IsValid) Send( new RecordsUploadAck(response2.IsValid));
+                                if (blockResponse != null && blockResponse.IsValid) Send( new RecordsUploadAck(blockResponse.IsValid));
 
-                                if (response2 != null && response2.IsValid)
+                                if (blockResponse != null && blockResponse.IsValid)
                                 {
                                     Debug("***** Records DATA Received #{0} out of {1} *****", blockNum, blocksSum);
-                                    OnRecordsDataReceived(true, response2.DataBytes, blockNum);
+                                    OnRecordsDataReceived(true, blockResponse.DataBytes, blockNum);
                                 }
                                 else
                                 {
@@ -3601,7 +3601,7 @@ namespace FM5XXXConfigurator.Protocol
 
                                 if (_abortRecordsReading)
                                 {
-                                    if (response2 == null || !response2.Abort) Send(new RecordsUploadAbortRequest());
+                                    if (blockResponse == null || !blockResponse.Abort) Send(new RecordsUploadAbortRequest());
                                     return;
                                 }
                             }
@@ -3665,9 +3665,9 @@ namespace FM5XXXConfigurator.Protocol
                 SimPinResponse simpin = new SimPinResponse(_buffer.ToString());
                 SensorsResponse sensors = new SensorsResponse(_buffer.ToString());
 
-                FmsDataResponse getFMSDataRequestResps = new FmsDataResponse();
+                FmsDataResponse fmsDataResponse = new FmsDataResponse();
 
-                getFMSDataRequestResps.Fill(_buffer.ToString());
+                fmsDataResponse.Fill(_buffer.ToString());
                 if (simpin.IsValid)
                 {
                     OnSimPinStateReceived(simpin.Response, simpin.PinState);
@@ -3676,9 +3676,9 @@ namespace FM5XXXConfigurator.Protocol
                 {
                     OnSensorsReceived(sensors.ResponseSensors());
                 }
-                if (getFMSDataRequestResps.IsValid)
+                if (fmsDataResponse.IsValid)
                 {
-                    OnFmsDataReceived(true, getFMSDataRequestResps.CanData);
+                    OnFmsDataReceived(true, fmsDataResponse.CanData);
                 }
             }
         }
@@ -3719,7 +3719,8 @@ namespace FM5XXXConfigurator.Protocol
 
         /// <summary>
         /// This is computed once per instance from the number of ParserID values. AppendProfile
-        /// uses it both as the required packet count and as the key of the end packet.
+        /// uses it both as the required packet count and as the key of the end packet, and
+        /// CollectProfileResponses compares the received packet count against it.
         /// </summary>
         private Int16 PareserIdEnumLength = Convert.ToInt16(Enum.GetValues(typeof(ParserID)).Length);
     }

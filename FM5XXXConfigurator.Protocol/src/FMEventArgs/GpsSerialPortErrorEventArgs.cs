@@ -20,7 +20,7 @@ namespace FM5XXXConfigurator.Protocol.FMEventArgs
         {
             this._error = error;
             // The result of this check is never read, so it has no effect on the stored error.
-            var pdb = error.Message.Contains("Port is closed.");
+            var isPortClosedError = error.Message.Contains("Port is closed.");
         }
 
         /// <summary>

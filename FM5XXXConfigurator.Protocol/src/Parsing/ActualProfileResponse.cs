@@ -17,7 +17,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
         /// </summary>
         private static readonly Regex actualProfileRegex = new Regex(@"PROFILE:(?<actualProfile>\d)" + Protocol.Constants.ResponsePacketEndToken, RegexOptions.Compiled | RegexOptions.CultureInvariant);
         
-        private Match _sensorsMatch;
+        private Match _actualProfileMatch;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="ActualProfileResponse"/> class.
@@ -26,7 +26,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
         public ActualProfileResponse(string input)
         {
             // Parses the first occurrence found anywhere in the input.
-            this._sensorsMatch = actualProfileRegex.Match(input);
+            this._actualProfileMatch = actualProfileRegex.Match(input);
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
         /// </value>
         public bool IsValid
         {
-            get { return _sensorsMatch.Success; }
+            get { return _actualProfileMatch.Success; }
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
         /// </summary>
         public string Response
         {
-            get { return _sensorsMatch.Groups["actualProfile"].Value; }
+            get { return _actualProfileMatch.Groups["actualProfile"].Value; }
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
         /// </summary>
         public Int32 ActualProfile
         {
-            get { return Convert.ToInt16(this._sensorsMatch.Groups["actualProfile"].Value); }
+            get { return Convert.ToInt16(this._actualProfileMatch.Groups["actualProfile"].Value); }
         }
     }
 }

@@ -54,13 +54,13 @@ namespace FM5XXXConfigurator.Protocol.Parsing
                 // while the fields that did parse keep their values.
                 parseOk &= Common.FirmwareVersion.TryParse(cfg_connectMatch.Groups["version"].Value, out _fwVersion);
                 _hash = cfg_connectMatch.Groups["hash"].Value;
-                byte r;
+                byte loginRequiredDigit;
                 // The regex guarantees one digit, so this parse cannot fail.
-                parseOk &= byte.TryParse(cfg_connectMatch.Groups["loginRequired"].Value, out r);
+                parseOk &= byte.TryParse(cfg_connectMatch.Groups["loginRequired"].Value, out loginRequiredDigit);
 
                 // Only the digit 5 means no login is needed; every other digit, 0 included, means
                 // login is required.
-                if (r == 5)
+                if (loginRequiredDigit == 5)
                 {
                     LoginRequired = false;
                 }

@@ -99,16 +99,16 @@ namespace FM5XXXConfigurator.Protocol.Parsing
                 }
 
                 parts[10] = str;
-                string input2 = "P:FMSDAT:";
+                string packetCopy = "P:FMSDAT:";
                 for (int i = 0; i < 39; i++)
                 {
-                    input2 += parts[i] + ",";
+                    packetCopy += parts[i] + ",";
                 }
-                input2 = input2.Remove(input2.Length - 1);
-                input2 += Constants.ResponsePacketEndToken;
+                packetCopy = packetCopy.Remove(packetCopy.Length - 1);
+                packetCopy += Constants.ResponsePacketEndToken;
 
                 Regex r2 = new Regex(string.Concat("^P:FMSDAT:(?<data>.*)", Constants.ResponsePacketEndToken), RegexOptions.Compiled | RegexOptions.CultureInvariant);
-                match = r2.Match(input2);
+                match = r2.Match(packetCopy);
                 if (match.Success)
                 {
                     parts = match.Groups["data"].Value.Split(',');

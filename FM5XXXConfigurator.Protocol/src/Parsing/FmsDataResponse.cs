@@ -104,11 +104,11 @@ namespace FM5XXXConfigurator.Protocol.Parsing
                 return false;
             }
             
-            string[] tmpArray = _match.Groups["data"].Value.Split(new char[] { ',' });
+            string[] fields = _match.Groups["data"].Value.Split(new char[] { ',' });
 
             // The packet must end up with exactly 39 comma-separated fields, counting the inserted
             // one.
-            if (tmpArray.Length != 39)
+            if (fields.Length != 39)
             {
                 _match = Regex.Match(string.Empty);
                 return false;
@@ -116,7 +116,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
 
             // Field 10 holds sub-values separated by '.' or ';'. These become commas so that field
             // 10 can later be split into its parts.
-            string globalParamsTemp = tmpArray[10];                
+            string globalParamsTemp = fields[10];                
             globalParamsTemp = globalParamsTemp.Replace(".", ",");
             globalParamsTemp = globalParamsTemp.Replace(";", ",");
 
@@ -134,7 +134,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
                 globalParamsTemp += ",";
             }
 
-            tmpArray[10] = globalParamsTemp;
+            fields[10] = globalParamsTemp;
 
             // The packet is rebuilt without whatever came before the FMSDAT tag, so the anchored
             // regex below can match.
@@ -142,7 +142,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
 
             for (int i = 0; i < 39; i++)
             {
-                packetCopy += tmpArray[i] + ",";
+                packetCopy += fields[i] + ",";
             }
 
             packetCopy = packetCopy.Remove(packetCopy.Length - 1);

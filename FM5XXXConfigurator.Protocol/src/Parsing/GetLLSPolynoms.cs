@@ -18,7 +18,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
         /// class. The unescaped '.' accepts any separator between the integer and fraction digits.
         /// Exactly six coefficients, a0 to a5, must come before the CR.
         /// </summary>
-        private static readonly Regex sysRegex = new Regex(@"S:lls_poly[1,2]:(?<a0>(\s?[-+]?\d+.\d+)),(?<a1>(\s?[-+]?\d+.\d+)),(?<a2>(\s?[-+]?\d+.\d+)),(?<a3>(\s?[-+]?\d+.\d+)),(?<a4>(\s?[-+]?\d+.\d+)),(?<a5>(\s?[-+]?\d+.\d+))" + Protocol.Constants.ResponsePacketEndToken, RegexOptions.Compiled | RegexOptions.CultureInvariant);
+        private static readonly Regex llsPolynomsRegex = new Regex(@"S:lls_poly[1,2]:(?<a0>(\s?[-+]?\d+.\d+)),(?<a1>(\s?[-+]?\d+.\d+)),(?<a2>(\s?[-+]?\d+.\d+)),(?<a3>(\s?[-+]?\d+.\d+)),(?<a4>(\s?[-+]?\d+.\d+)),(?<a5>(\s?[-+]?\d+.\d+))" + Protocol.Constants.ResponsePacketEndToken, RegexOptions.Compiled | RegexOptions.CultureInvariant);
         
         private Match match;
 
@@ -33,7 +33,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
         {
             // outRow is the same object as inRow. On a match it is changed in place; on no match
             // it is returned untouched.
-            this.match = sysRegex.Match(input);
+            this.match = llsPolynomsRegex.Match(input);
             outRow = inRow;
 
             if (this.match.Success)
@@ -69,7 +69,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
         {
             get
             {
-                // This text has a double colon and lowercase-differing case, so sysRegex does not
+                // This text has a double colon and lowercase-differing case, so llsPolynomsRegex does not
                 // match it.
                 return string.Format("S:LLS_Poly1::0,1,0,0,0,0,{0}", Protocol.Constants.ResponsePacketEndToken);
             }

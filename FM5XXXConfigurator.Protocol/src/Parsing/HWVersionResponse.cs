@@ -8,10 +8,9 @@ namespace FM5XXXConfigurator.Protocol.Parsing
     internal class HWVersionResponse : IResponsePacket
     {
         /// <summary>
-        /// Captures everything after "hw:" up to the carriage return. The group name does not
-        /// describe what it holds.
+        /// Captures everything after "hw:" up to the carriage return.
         /// </summary>
-        private static readonly Regex versionRegex = new Regex(@"hw:(?<regSimPinResponse>.+)" + Protocol.Constants.ResponsePacketEndToken, RegexOptions.Compiled | RegexOptions.CultureInvariant);
+        private static readonly Regex versionRegex = new Regex(@"hw:(?<hwVersion>.+)" + Protocol.Constants.ResponsePacketEndToken, RegexOptions.Compiled | RegexOptions.CultureInvariant);
         
         private string _hwVersion;        
         
@@ -27,7 +26,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
             // When there is no match, HardwareVersion stays null and IsValid stays false.
             if (match.Success)
             {
-                _hwVersion = match.Groups["regSimPinResponse"].Value;
+                _hwVersion = match.Groups["hwVersion"].Value;
                 hwversionFound = true;
             }
         }

@@ -23,8 +23,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
                 var assembly = Assembly.GetExecutingAssembly();
                 foreach (var type in assembly.GetTypes())
                 {
-                    var profileParser = type.FullName.StartsWith("FM5XXXConfigurator.Protocol.Parsing.ProfileParser");
-                    if (profileParser)
+                    if (type.FullName.StartsWith("FM5XXXConfigurator.Protocol.Parsing.ProfileParser"))
                     {
                         // Each such type needs a public parameterless constructor, and IDs must be
                         // unique; otherwise the exception ends the scan and later parsers are

@@ -15,7 +15,7 @@ namespace FM5XXXConfigurator.Protocol.Parsing
 
         private static readonly Regex initSimpinStateRegex = new Regex(@"(?<initSimPinState>(INIT)|(USER ENTERING PIN))", RegexOptions.Compiled | RegexOptions.CultureInvariant);
 
-        private static readonly Regex successSimpinStateRegex = new Regex(@"(?<warningSimPinState>WORKING,.+)", RegexOptions.Compiled | RegexOptions.CultureInvariant);
+        private static readonly Regex successSimpinStateRegex = new Regex(@"(?<successSimPinState>WORKING,.+)", RegexOptions.Compiled | RegexOptions.CultureInvariant);
         
         private Match _simpinMatch;
 

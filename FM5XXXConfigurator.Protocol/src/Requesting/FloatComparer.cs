@@ -21,18 +21,17 @@ namespace FM5XXXConfigurator.Protocol.Requesting
 
             // Counts the digits of the rounded integer part, ignoring the sign. Example:
             // 123.456789 has 3 digits, which leaves 4 decimals.
-            double d1 = Math.Abs(Math.Round(value1, 0));
-            precision1 = d1.ToString(CultureInfo.InvariantCulture).Length;
+            precision1 = Math.Abs(Math.Round(value1, 0)).ToString(CultureInfo.InvariantCulture).Length;
             precision1 = precision1 >= Precision ? 0 : Precision - precision1;
             precision2 = Math.Abs(Math.Round(value2, 0)).ToString(CultureInfo.InvariantCulture).Length;
             precision2 = precision2 >= Precision ? 0 : Precision - precision2;
 
             // That example rounds to 123.4568. A value with seven or more integer digits rounds to
             // a whole number.
-            double d1v1 = Math.Round(value1 * Math.Pow(10, precision1)) / Math.Pow(10, precision1);
-            double d1v2 = Math.Round(value2 * Math.Pow(10, precision2)) / Math.Pow(10, precision2);
+            double rounded1 = Math.Round(value1 * Math.Pow(10, precision1)) / Math.Pow(10, precision1);
+            double rounded2 = Math.Round(value2 * Math.Pow(10, precision2)) / Math.Pow(10, precision2);
 
-            return d1v1.Equals(d1v2);
+            return rounded1.Equals(rounded2);
         }
 
         public int GetHashCode(object obj)

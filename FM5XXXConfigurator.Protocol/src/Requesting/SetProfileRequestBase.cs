@@ -208,8 +208,7 @@ namespace FM5XXXConfigurator.Protocol.Requesting
             double dValue;
             // Parsed with the current culture, so a value that fails to parse is sent as 0.
             double.TryParse(value.ToString(), NumberStyles.Float, CultureInfo.CurrentCulture, out dValue);
-            var requestValue = string.Format(Globalization.FormatProvider, "{0}", dValue.ToString(CultureInfo.InvariantCulture.NumberFormat));
-            return requestValue;
+            return dValue.ToString(CultureInfo.InvariantCulture.NumberFormat);
         }
 
         private static string DecimalToString(object value)
@@ -218,8 +217,7 @@ namespace FM5XXXConfigurator.Protocol.Requesting
             // A leading sign is allowed, so negative values such as FMS limits keep their sign;
             // group separators are rejected.
             decimal.TryParse(value.ToString(), NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.CurrentCulture, out dValue);
-            var requestValue = string.Format(Globalization.FormatProvider, "{0}", dValue.ToString(CultureInfo.InvariantCulture.NumberFormat));
-            return requestValue;
+            return dValue.ToString(CultureInfo.InvariantCulture.NumberFormat);
         }
 
         #endregion
