@@ -80,9 +80,7 @@ namespace FM5XXXConfigurator.Configuration
             int eventualRecords = CountEventualRecords();
             // A negative result means the record overflows. Example: 40 IO bytes and 10 eventual
             // bytes give 256 - 40 - 33 - 10 = 173.
-            int availableBites = 256 - ioSize - 33 - eventualRecords;
-
-            return availableBites;
+            return 256 - ioSize - 33 - eventualRecords;
         }
 
         private int CountManualCan()
@@ -178,9 +176,7 @@ namespace FM5XXXConfigurator.Configuration
 	        int manualCan = CountManualCan( );
 
             //Summ
-            var sum = eco + speed + out2 + trip + autoGeofencing + (autoCan + manualCan );
-
-            return sum;
+            return eco + speed + out2 + trip + autoGeofencing + (autoCan + manualCan );
         }
 
         /// <summary>

@@ -115,14 +115,14 @@ namespace FM5XXXConfigurator.Configuration
             binding.Parse +=
                 ( sender, e ) =>
                 {
-                    var tryParse = e.DesiredType.GetMethod( "Parse", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public, null, new[] { typeof( string ), typeof( System.Globalization.NumberStyles ), typeof( IFormatProvider ) }, new System.Reflection.ParameterModifier[ 0 ] );
+                    var parseMethod = e.DesiredType.GetMethod( "Parse", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public, null, new[] { typeof( string ), typeof( System.Globalization.NumberStyles ), typeof( IFormatProvider ) }, new System.Reflection.ParameterModifier[ 0 ] );
 
                     try
                     {
                         // Invoke ignores the target object for a static method. Any failure,
                         // including a target type without such a Parse, stores 0; for example
                         // "abc" becomes 0.
-                        e.Value = tryParse.Invoke( e.DesiredType.TypeHandle, new object[] { e.Value.ToString( ), System.Globalization.NumberStyles.Float, null } );
+                        e.Value = parseMethod.Invoke( e.DesiredType.TypeHandle, new object[] { e.Value.ToString( ), System.Globalization.NumberStyles.Float, null } );
                     }
                     catch
                     {

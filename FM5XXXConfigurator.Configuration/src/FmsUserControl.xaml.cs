@@ -331,11 +331,10 @@ namespace FM5XXXConfigurator.Configuration
             // FMS rows are bound by position to the configurable parameters only, in table order.
             // For this profile the FMS view must hold at least that many rows, sorted the same
             // way, or DefaultView[i] throws.
-            var letUserSelect = ParameterControls.Where(x => x.Configurable).ToArray();
-            for (var i = 0; i < letUserSelect.Length; i++)
+            var configurableControls = ParameterControls.Where(x => x.Configurable).ToArray();
+            for (var i = 0; i < configurableControls.Length; i++)
             {
-                var control = letUserSelect[i];
-                control.SetDataBindings(profile.FMS.DefaultView[i]);
+                configurableControls[i].SetDataBindings(profile.FMS.DefaultView[i]);
             }
             profile.CANConfig.DefaultView.RowFilter = string.Format("ProfileNumber={0}", currentProfileNumber);
 

@@ -579,11 +579,11 @@ namespace FM5XXXConfigurator.Configuration
         /// </summary>
         private void NumericUpDown_Validating(object sender, CancelEventArgs e)
         {
-            var textBox = (NumericUpDown)sender;
+            var numericUpDown = (NumericUpDown)sender;
 
-            if (textBox.Text == string.Empty)
+            if (numericUpDown.Text == string.Empty)
             {
-                textBox.Text = "0";
+                numericUpDown.Text = "0";
             }
         }
 

@@ -365,18 +365,18 @@ namespace FM5XXXConfigurator.Configuration {
 
       // This side effect runs on every mode change from either port, including a change about to
       // be reverted. The dual LLS combo is enabled only when both ports hold 97.
-      if (com1Mode == 97 && com2Mode == 97)
+      if (com1Mode == (int)ComMode.Lls && com2Mode == (int)ComMode.Lls)
         CheckDualLLSMode(true);
       else
         CheckDualLLSMode(false);
 
 
-      if (com1Mode == 98 && com2Mode == 98) return false;
-      if (com1Mode == 99 && com2Mode == 99) return false;
-      if (com1Mode == 99 && com2Mode == 100) return false;
-      if (com1Mode == 101 && com2Mode == 101) return false;
-      if (com1Mode == 161 && com2Mode == 161) return false;
-      if (com1Mode == 161 && com2Mode == 177) return false;
+      if (com1Mode == (int)ComMode.Lcd && com2Mode == (int)ComMode.Lcd) return false;
+      if (com1Mode == (int)ComMode.Rfid && com2Mode == (int)ComMode.Rfid) return false;
+      if (com1Mode == (int)ComMode.Rfid && com2Mode == (int)ComMode.RfidKeyHid) return false;
+      if (com1Mode == (int)ComMode.Garmin && com2Mode == (int)ComMode.Garmin) return false;
+      if (com1Mode == (int)ComMode.Teltonike && com2Mode == (int)ComMode.Teltonike) return false;
+      if (com1Mode == (int)ComMode.Teltonike && com2Mode == (int)ComMode.Codec) return false;
         
       return true;
     }
@@ -434,21 +434,21 @@ namespace FM5XXXConfigurator.Configuration {
     /// </summary>
     private void ChangeBaudRate(ComboBox cb) {
 
-      var cbC = cb.Name == @"com1ModeComboBox" ? com1BaudrateComboBox : baudrateComboBox;
+      var targetBaudrateComboBox = cb.Name == @"com1ModeComboBox" ? com1BaudrateComboBox : baudrateComboBox;
 
       var selVal = Convert.ToInt16(cb.SelectedValue);
       switch (selVal) {
         case (int)ComMode.Lls:
-          cbC.SelectedValue = "19200";
+          targetBaudrateComboBox.SelectedValue = "19200";
           break;
         case (int)ComMode.Lcd:
         case (int)ComMode.Rfid:
         case (int)ComMode.RfidKeyHid:
         case (int)ComMode.Garmin:
-          cbC.SelectedValue = "9600";
+          targetBaudrateComboBox.SelectedValue = "9600";
           break;
         case 102:
-          cbC.SelectedValue = "10400";
+          targetBaudrateComboBox.SelectedValue = "10400";
           break;
       }
     }
@@ -510,12 +510,12 @@ namespace FM5XXXConfigurator.Configuration {
     /// string.
     /// </summary>
     private void GetTSensorString() {
-      var dic = new List<KeyValuePair<ComboBox, TextBox>>() { new KeyValuePair<ComboBox, TextBox>(tSensor1ComboBox, tSensor1TextBox), new KeyValuePair<ComboBox, TextBox>(tSensor2ComboBox, tSensor2TextBox), new KeyValuePair<ComboBox, TextBox>(tSensor3ComboBox, tSensor3TextBox) };
-      dic.Sort((x, y) => x.Key.SelectedIndex.CompareTo(y.Key.SelectedIndex));
+      var sensorControls = new List<KeyValuePair<ComboBox, TextBox>>() { new KeyValuePair<ComboBox, TextBox>(tSensor1ComboBox, tSensor1TextBox), new KeyValuePair<ComboBox, TextBox>(tSensor2ComboBox, tSensor2TextBox), new KeyValuePair<ComboBox, TextBox>(tSensor3ComboBox, tSensor3TextBox) };
+      sensorControls.Sort((x, y) => x.Key.SelectedIndex.CompareTo(y.Key.SelectedIndex));
 
       var ret = new[] { string.Empty, string.Empty, string.Empty };
 
-      foreach (var d in dic) {
+      foreach (var d in sensorControls) {
         var comobo = d.Key;
         var textbox = d.Value;
         var ind = comobo.SelectedIndex;
@@ -537,29 +537,29 @@ namespace FM5XXXConfigurator.Configuration {
     /// empty, so boxes 1, 2 and 3 get slots 0, 1 and 2.
     /// </summary>
     private void SetTSensorControls() {
-      var t = new[] { string.Empty, string.Empty, string.Empty };
-      t[0] = _tSensor1Cell.GetValue(_profile).ToString();
-      t[1] = _tSensor2Cell.GetValue(_profile).ToString();
-      t[2] = _tSensor3Cell.GetValue(_profile).ToString();
+      var storedIds = new[] { string.Empty, string.Empty, string.Empty };
+      storedIds[0] = _tSensor1Cell.GetValue(_profile).ToString();
+      storedIds[1] = _tSensor2Cell.GetValue(_profile).ToString();
+      storedIds[2] = _tSensor3Cell.GetValue(_profile).ToString();
 
-      var dic = new List<KeyValuePair<ComboBox, TextBox>>() { new KeyValuePair<ComboBox, TextBox>(tSensor1ComboBox, tSensor1TextBox), new KeyValuePair<ComboBox, TextBox>(tSensor2ComboBox, tSensor2TextBox), new KeyValuePair<ComboBox, TextBox>(tSensor3ComboBox, tSensor3TextBox) };
+      var sensorControls = new List<KeyValuePair<ComboBox, TextBox>>() { new KeyValuePair<ComboBox, TextBox>(tSensor1ComboBox, tSensor1TextBox), new KeyValuePair<ComboBox, TextBox>(tSensor2ComboBox, tSensor2TextBox), new KeyValuePair<ComboBox, TextBox>(tSensor3ComboBox, tSensor3TextBox) };
 
       var inited = new[] { false, false, false };
 
-      foreach (var d in dic) {
+      foreach (var d in sensorControls) {
         var combo = d.Key;
         var textbox = d.Value;
-        if (textbox.Text.Length > 0 && t.Contains(textbox.Text)) {
-          var index = Array.IndexOf(t, textbox.Text);
+        if (textbox.Text.Length > 0 && storedIds.Contains(textbox.Text)) {
+          var index = Array.IndexOf(storedIds, textbox.Text);
           combo.SelectedIndex = index;
           inited[index] = true;
         }
       }
 
-      foreach (var d in dic) {
+      foreach (var d in sensorControls) {
         var combo = d.Key;
         var textbox = d.Value;
-        if (textbox.Text.Length == 0 || !t.Contains(textbox.Text)) {
+        if (textbox.Text.Length == 0 || !storedIds.Contains(textbox.Text)) {
           var index = Array.IndexOf(inited, false);
           combo.SelectedIndexChanged -= SensorParamsChanged;
           combo.SelectedIndex = index;
@@ -568,7 +568,7 @@ namespace FM5XXXConfigurator.Configuration {
           // cells back.
           textbox.TextChanged -= SensorParamsChanged;
           // The all-zero stored form is shown as an empty box.
-          textbox.Text = t[index] == EmptyTSensorValue ? string.Empty : t[index];
+          textbox.Text = storedIds[index] == EmptyTSensorValue ? string.Empty : storedIds[index];
           textbox.TextChanged += SensorParamsChanged;
           inited[index] = true;
         }

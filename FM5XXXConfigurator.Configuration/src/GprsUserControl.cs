@@ -199,25 +199,25 @@ namespace FM5XXXConfigurator.Configuration
         {
             if (_profile != null)
             {
-                var tempView = _profile.Securnum.Select(string.Format("ProfileNumber={0}", CurrentProfileNumber));
+                var securnumRows = _profile.Securnum.Select(string.Format("ProfileNumber={0}", CurrentProfileNumber));
 
-                var autorizedPhoneNumbers = new KeyValuePair<byte, string>[tempView.Length + 1];
-                var autorizedPhoneSmsNumbers = new KeyValuePair<byte, string>[tempView.Length + 1];
+                var autorizedPhoneNumbers = new KeyValuePair<byte, string>[securnumRows.Length + 1];
+                var autorizedPhoneSmsNumbers = new KeyValuePair<byte, string>[securnumRows.Length + 1];
                 autorizedPhoneNumbers[0] = new KeyValuePair<byte, string>(0,"None");
                 autorizedPhoneSmsNumbers[0] = new KeyValuePair<byte, string>(0, "None");
                 // Entry i holds the number from row i-1, because slot 0 is taken by "None". With
                 // three rows the lists are None, #1, #2 and #3 under keys 0 to 3.
-                for (byte i = 1; i < tempView.Length + 1; i++)
+                for (byte i = 1; i < securnumRows.Length + 1; i++)
                 {
-                    autorizedPhoneNumbers[i] = new KeyValuePair<byte, string>(i, tempView[i-1]["AuthPhoneNum"].ToString());
-                    autorizedPhoneSmsNumbers[i] = new KeyValuePair<byte, string>(i, tempView[i-1]["AuthPhoneNum"].ToString());
+                    autorizedPhoneNumbers[i] = new KeyValuePair<byte, string>(i, securnumRows[i-1]["AuthPhoneNum"].ToString());
+                    autorizedPhoneSmsNumbers[i] = new KeyValuePair<byte, string>(i, securnumRows[i-1]["AuthPhoneNum"].ToString());
                 }
-                var gprsTemp = _profile.GPRS.Select(string.Format("ProfileNumber={0}", CurrentProfileNumber));
+                var gprsRows = _profile.GPRS.Select(string.Format("ProfileNumber={0}", CurrentProfileNumber));
                 // Assumes the profile has a GPRS row; without one, [0] throws here. The stored values
                 // are list positions, so 0 is "None" and n is the nth authorized number in row
                 // order.
-                var home = Convert.ToByte(gprsTemp[0]["SendSmsNumberHome"]);
-                var roaming = Convert.ToByte(gprsTemp[0]["SendSmsNumberRoaming"]);
+                var home = Convert.ToByte(gprsRows[0]["SendSmsNumberHome"]);
+                var roaming = Convert.ToByte(gprsRows[0]["SendSmsNumberRoaming"]);
                 // Each combo box gets its own array. Two controls bound to one list object share a
                 // CurrencyManager, so picking in one would move the other.
                 sendSmsNumberHomeComboBox.DataSource = autorizedPhoneNumbers;

@@ -183,7 +183,7 @@ namespace FM5XXXConfigurator.Configuration
             foreach (IOElement element in IoElementCollection)
             {
                 // Get IO properties for profiles
-                var row = (DataRow)_profile.IO.Select("IOId = " + element.Id + " and ProfileNumber = " + CurrentProfileNumber)[0];
+                var row = _profile.IO.Select("IOId = " + element.Id + " and ProfileNumber = " + CurrentProfileNumber)[0];
                 var io = (IOStatus)Enum.ToObject(typeof(IOStatus), row["Enable"]);
 
                 switch (io)
@@ -347,7 +347,7 @@ namespace FM5XXXConfigurator.Configuration
                     {
                         // The rows for one IOId are assumed to be ordered by profile, so
                         // [_curProfileNumber - 1] selects the current profile's row.
-                        var row = (DataRow)_profile.IO.Select("IOId = " + IoElementCollection[i].Id)[_curProfileNumber - 1];
+                        var row = _profile.IO.Select("IOId = " + IoElementCollection[i].Id)[_curProfileNumber - 1];
 
                         var enable = (IOStatus)Enum.ToObject(typeof (IOStatus), row["Enable"]);
                         if (enable == curAvail)
@@ -535,23 +535,23 @@ namespace FM5XXXConfigurator.Configuration
         /// </summary>
         private void numericUpDown_TextChanged(object sender, EventArgs e)
         {
-            var levelNumericUpDown = (NumericUpDown)sender;
-            if (levelNumericUpDown == null)
+            var numericUpDown = (NumericUpDown)sender;
+            if (numericUpDown == null)
                 return;
 
             // Text that is not an integer is left as it is. Integers are clamped to the control's
             // range, so 70000 becomes 65535 and 0 becomes 1.
-            long text;
-            if (!Int64.TryParse(levelNumericUpDown.Text, out text)) return;
-            if (text < levelNumericUpDown.Minimum)
+            long value;
+            if (!Int64.TryParse(numericUpDown.Text, out value)) return;
+            if (value < numericUpDown.Minimum)
             {
-                levelNumericUpDown.Text = levelNumericUpDown.Minimum.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                numericUpDown.Text = numericUpDown.Minimum.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 return;
             }
 
-            if (text > levelNumericUpDown.Maximum)
+            if (value > numericUpDown.Maximum)
             {
-                levelNumericUpDown.Text = levelNumericUpDown.Maximum.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                numericUpDown.Text = numericUpDown.Maximum.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 

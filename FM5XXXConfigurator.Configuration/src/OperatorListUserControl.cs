@@ -2,7 +2,6 @@ using FM5XXXConfigurator.Common;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -58,7 +57,7 @@ namespace FM5XXXConfigurator.Configuration
                     {
                         // Rows still in error when editing ends are reset to code "0" and cleared,
                         // so invalid text is not kept in the profile.
-                        this._profile.OperatorsList[i]["Code"] = "0";
+                        this._profile.OperatorsList[i]["Code"] = DEFAULT_OPERATOR_CODE;
                         this._profile.OperatorsList[i].ClearErrors();
                     }
                 }
@@ -127,7 +126,7 @@ namespace FM5XXXConfigurator.Configuration
                             // are removed, matching the column's MaxInputLength.
                             if (toPasteRow.Length > MAX_OPERATOR_CODE_LENGTH)
                             {
-                                toPasteRow = toPasteRow.Substring(0, MAX_OPERATOR_CODE_LENGTH).ToString(CultureInfo.InvariantCulture);
+                                toPasteRow = toPasteRow.Substring(0, MAX_OPERATOR_CODE_LENGTH);
                             }
                             uint v;
                             // Lines that do not parse as an unsigned number are skipped and leave

@@ -308,7 +308,7 @@ namespace FM5XXXConfigurator.Configuration
                             // Values are cut to 16 characters, the same as the column's
                             // MaxInputLength.
                             if (currentAuthPhoneNum.Length > DEFAULT_PHONE_NUMBER_LENGTH)
-                                currentAuthPhoneNum = currentAuthPhoneNum.Substring(0, DEFAULT_PHONE_NUMBER_LENGTH).ToString();
+                                currentAuthPhoneNum = currentAuthPhoneNum.Substring(0, DEFAULT_PHONE_NUMBER_LENGTH);
 
                             phoneNumbersNumberedDataGridView.Rows[selectionRowIndex].Cells[0].Value =
                                 currentAuthPhoneNum;

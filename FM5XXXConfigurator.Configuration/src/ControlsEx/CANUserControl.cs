@@ -294,7 +294,7 @@ namespace FM5XXXConfigurator.Configuration.ControlsEx
                 this.idTypeComboBox.DataBindings.Clear();
                 this.enableComboBox.DataBindings.Clear();
 
-                for (var i = 0; i < 8; ++i)
+                for (var i = 0; i < BitCount; ++i)
                 {
                     var checkBox = this.outputDataMaskTableLayoutPanel.Controls.Find(
                             string.Format("outputDataMaskCheckBox{0}", i + 1), false)[0] as CheckBox;
@@ -360,7 +360,7 @@ namespace FM5XXXConfigurator.Configuration.ControlsEx
             this.idTypeComboBox.Enabled = enable;
             this.canIdTextBox.Enabled = enable;
 
-            for (var i = 0; i < 8; ++i)
+            for (var i = 0; i < BitCount; ++i)
             {
                 var checkBox = this.outputDataMaskTableLayoutPanel.Controls.Find(
                         string.Format("outputDataMaskCheckBox{0}", i + 1), false)[0] as CheckBox;

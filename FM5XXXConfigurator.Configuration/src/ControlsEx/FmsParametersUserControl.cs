@@ -225,10 +225,10 @@ namespace FM5XXXConfigurator.Configuration.ControlsEx
         /// </summary>
         private void CheckLowHighVisible()
         {
-            int[] array = new int[]{1,5,6,7,8,9,12,15,18,21,24,27,30,33,36,39,42,45,48,51,54,55,60,61,74,75,76,79,80,82};
-            for (int i = 0; i < array.Length; i++)
+            int[] thresholdParameterNumbers = new int[]{1,5,6,7,8,9,12,15,18,21,24,27,30,33,36,39,42,45,48,51,54,55,60,61,74,75,76,79,80,82};
+            for (int i = 0; i < thresholdParameterNumbers.Length; i++)
             {
-                if (nr == array[i])
+                if (nr == thresholdParameterNumbers[i])
                 {
                     lowNumericUpDown.Visible = highNumericUpDown.Visible = true;
                     // Minimum is set before Maximum. NumericUpDown raises Maximum to match a
@@ -342,39 +342,39 @@ namespace FM5XXXConfigurator.Configuration.ControlsEx
         {
             CheckLowHighVisible();
 
-            string to_add = value;
-            if (nr == 0 || nr == 3) to_add = GetPedal(value);
-            else if (nr == 1) to_add = value + " km/h";
-            else if (nr == 2) to_add = GetCruiseControl(value);
-            else if (nr == 4) to_add = GetPTOState(value);
-            else if (nr == 5 || nr == 6 || nr == 8) to_add = value + " %";
-            else if (nr == 7) to_add = value + " liters";
-            else if (nr == 9) to_add = value + " rpm";
+            string displayText = value;
+            if (nr == 0 || nr == 3) displayText = GetPedal(value);
+            else if (nr == 1) displayText = value + " km/h";
+            else if (nr == 2) displayText = GetCruiseControl(value);
+            else if (nr == 4) displayText = GetPTOState(value);
+            else if (nr == 5 || nr == 6 || nr == 8) displayText = value + " %";
+            else if (nr == 7) displayText = value + " liters";
+            else if (nr == 9) displayText = value + " rpm";
             else if (nr == 12 || nr == 15 || nr == 18 || nr == 21 || nr == 24 || nr == 27 || nr == 30 || nr == 33 || nr == 36 || nr == 39 || nr == 42 || nr == 45 || nr == 48 || nr == 51 || nr == 54)
-                to_add = value + " kg";
-            else if (nr == 56 || nr == 57) to_add = value;
-            else if (nr == 55) to_add = value + " hours";
-            else if (nr == 58) to_add = GetDiagnostics(value);
-            else if (nr == 59) to_add = GetRequests(value);
-            else if (nr == 60) to_add = value + " m";
-            else if (nr == 61) to_add = value + " km";
-            else if (nr == 62) to_add = GetMotion(value);
-            else if (nr == 63 || nr == 64) to_add = GetWorkingState(value);
-            else if (nr == 65) to_add = GetOverspeed(value);
-            else if (nr == 66 || nr == 67) to_add = GetDriverState(value);
-            else if (nr == 68 || nr == 69) to_add = GetCardState(value);
-            else if (nr == 70) to_add = GetDirectionState(value);
-            else if (nr == 71) to_add = GetPerformanceState(value);
-            else if (nr == 72) to_add = GetHandlingState(value);
-            else if (nr == 73) to_add = GetSystemEventState(value);
-            else if (nr == 74) to_add = value + " km/h";
-            else if (nr == 75 || nr == 76) to_add = value + " ºC";
-            else if (nr == 77) to_add = value;
-            else if (nr == 79) to_add = value + " litres/h";
-            else if (nr == 80) to_add = value + " km/litre";
-            else if (nr == 81) to_add = GetPTOEngagement(value);
-            else if (nr == 82) to_add = value + " litres";
-            valueLabel.Text = to_add;
+                displayText = value + " kg";
+            else if (nr == 56 || nr == 57) displayText = value;
+            else if (nr == 55) displayText = value + " hours";
+            else if (nr == 58) displayText = GetDiagnostics(value);
+            else if (nr == 59) displayText = GetRequests(value);
+            else if (nr == 60) displayText = value + " m";
+            else if (nr == 61) displayText = value + " km";
+            else if (nr == 62) displayText = GetMotion(value);
+            else if (nr == 63 || nr == 64) displayText = GetWorkingState(value);
+            else if (nr == 65) displayText = GetOverspeed(value);
+            else if (nr == 66 || nr == 67) displayText = GetDriverState(value);
+            else if (nr == 68 || nr == 69) displayText = GetCardState(value);
+            else if (nr == 70) displayText = GetDirectionState(value);
+            else if (nr == 71) displayText = GetPerformanceState(value);
+            else if (nr == 72) displayText = GetHandlingState(value);
+            else if (nr == 73) displayText = GetSystemEventState(value);
+            else if (nr == 74) displayText = value + " km/h";
+            else if (nr == 75 || nr == 76) displayText = value + " ºC";
+            else if (nr == 77) displayText = value;
+            else if (nr == 79) displayText = value + " litres/h";
+            else if (nr == 80) displayText = value + " km/litre";
+            else if (nr == 81) displayText = GetPTOEngagement(value);
+            else if (nr == 82) displayText = value + " litres";
+            valueLabel.Text = displayText;
         }
 
         /// <summary>

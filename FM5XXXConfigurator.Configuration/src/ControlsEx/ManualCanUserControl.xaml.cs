@@ -63,8 +63,8 @@ namespace FM5XXXConfigurator.Configuration.ControlsEx
             if (freeBytes < 0)
             {
                 System.Windows.Forms.MessageBox.Show(Properties.Resources.NotEnoughSpace);
-                var iBox = (System.Windows.Controls.CheckBox)sender;
-                iBox.IsChecked = false;
+                var checkBox = (System.Windows.Controls.CheckBox)sender;
+                checkBox.IsChecked = false;
                 e.Handled = true;
             }
         }

@@ -52,21 +52,21 @@ namespace FM5XXXConfigurator.Configuration.ControlsEx
             this.SuspendLayout();
             for (int i = 0; i < 5; i++)
             {
-                Label l1 = new Label();
-                l1.Text = String.Format("{0}.", i + 1);
-                l1.AutoSize = true;
+                Label rowNumberLabel = new Label();
+                rowNumberLabel.Text = String.Format("{0}.", i + 1);
+                rowNumberLabel.AutoSize = true;
 
-                Label l2 = new Label();
-                l2.Text = Properties.Resources.Min;
-                l2.AutoSize = true;
+                Label minLabel = new Label();
+                minLabel.Text = Properties.Resources.Min;
+                minLabel.AutoSize = true;
 
 
-                NumericUpDown n1 = new NumericUpDown();
-                n1.Minimum = 0;
+                NumericUpDown minNumericUpDown = new NumericUpDown();
+                minNumericUpDown.Minimum = 0;
                 // Min and Max share the range 0 to 65534; nothing here keeps Min at or below Max.
-                n1.Maximum = 65534;
-                n1.Width = 60;
-                n1.Validated += (sender, e) =>
+                minNumericUpDown.Maximum = 65534;
+                minNumericUpDown.Width = 60;
+                minNumericUpDown.Validated += (sender, e) =>
                 {
                     // An emptied box is reset to 0 so it never leaves blank text behind.
                     if (String.IsNullOrEmpty(((NumericUpDown)sender).Text))
@@ -77,15 +77,15 @@ namespace FM5XXXConfigurator.Configuration.ControlsEx
                 };
 
 
-                Label l3 = new Label();
-                l3.Text = Properties.Resources.Max;
-                l3.AutoSize = true;
+                Label maxLabel = new Label();
+                maxLabel.Text = Properties.Resources.Max;
+                maxLabel.AutoSize = true;
 
-                NumericUpDown n2 = new NumericUpDown();
-                n2.Minimum = 0;
-                n2.Maximum = 65534;
-                n2.Width = 60;
-                n2.Validated += (sender, e) =>
+                NumericUpDown maxNumericUpDown = new NumericUpDown();
+                maxNumericUpDown.Minimum = 0;
+                maxNumericUpDown.Maximum = 65534;
+                maxNumericUpDown.Width = 60;
+                maxNumericUpDown.Validated += (sender, e) =>
                 {
                     if (String.IsNullOrEmpty(((NumericUpDown)sender).Text))
                     {
@@ -94,24 +94,24 @@ namespace FM5XXXConfigurator.Configuration.ControlsEx
                     }
                 };
 
-                Label l4 = new Label();
-                l4.Text = Properties.Resources.Number;
-                l4.AutoSize = true;
+                Label phoneLabel = new Label();
+                phoneLabel.Text = Properties.Resources.Number;
+                phoneLabel.AutoSize = true;
 
-                TextBox t1 = new TextBox();
+                TextBox phoneTextBox = new TextBox();
                 // Filters on every change; the filter sets Text again, which raises TextChanged
                 // once more, but the second pass finds nothing to drop and assigns the same text.
-                t1.TextChanged += (sender, e) => { CleanupContent((TextBox)sender); };
+                phoneTextBox.TextChanged += (sender, e) => { CleanupContent((TextBox)sender); };
 
                 // Column indexes must match the ones the Source setter reads: 2 for Min, 4 for
                 // Max, 6 for the phone number.
-                this.Controls.Add(l1, 0, i);
-                this.Controls.Add(l2, 1, i);
-                this.Controls.Add(n1, 2, i);
-                this.Controls.Add(l3, 3, i);
-                this.Controls.Add(n2, 4, i);
-                this.Controls.Add(l4, 5, i);
-                this.Controls.Add(t1, 6, i);
+                this.Controls.Add(rowNumberLabel, 0, i);
+                this.Controls.Add(minLabel, 1, i);
+                this.Controls.Add(minNumericUpDown, 2, i);
+                this.Controls.Add(maxLabel, 3, i);
+                this.Controls.Add(maxNumericUpDown, 4, i);
+                this.Controls.Add(phoneLabel, 5, i);
+                this.Controls.Add(phoneTextBox, 6, i);
             }
 
             this.ResumeLayout(true);

@@ -62,16 +62,16 @@ namespace FM5XXXConfigurator.Configuration.FeaturesControls
 
             // The cell must hold a string, and a DBNull value makes this cast throw.
             string weekTime = (string)_profile.sModes.Rows[selectedProfileNumber]["SmsWeekTime"];
-            using (WeekTimeForm weekTimeForm1 = 
+            using (WeekTimeForm weekTimeForm = 
                 new WeekTimeForm(weekTime, Resources.GprsWeekTimeSettings))
             {
-                weekTimeForm1.ShowDialog();
+                weekTimeForm.ShowDialog();
                 // Only OK writes the new week time back, and any other result leaves the row
                 // unchanged.
-                switch (weekTimeForm1.DialogResult)
+                switch (weekTimeForm.DialogResult)
                 {
                     case DialogResult.OK:
-                        _profile.sModes.Rows[selectedProfileNumber]["SmsWeekTime"] = weekTimeForm1.WeekTimeString;
+                        _profile.sModes.Rows[selectedProfileNumber]["SmsWeekTime"] = weekTimeForm.WeekTimeString;
                         break;
 
                     case DialogResult.Cancel:

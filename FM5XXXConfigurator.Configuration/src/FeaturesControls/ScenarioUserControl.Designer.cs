@@ -963,8 +963,8 @@ namespace FM5XXXConfigurator.Configuration.FeaturesControls
 
     private void iButtonsButton_Click(object sender, EventArgs e)
     {
-      Button machine = (Button)sender;
-      Form pareantForm = machine.FindForm();
+      Button button = (Button)sender;
+      Form pareantForm = button.FindForm();
       if (pareantForm != null)
       {
         ((ProfileSelector)(pareantForm.Controls["mainProfileSelector"])).SwitchNavigationControlToIButton();

@@ -217,25 +217,25 @@ namespace FM5XXXConfigurator.Configuration.GSMControls
                                 {RowFilter = string.Format("ProfileNumber={0}", CurrentProfileNumber)};
                 // Each combo gets its own array. Two ComboBoxes given the same list share one
                 // CurrencyManager, so choosing in one would move the other.
-                var list = new KeyValuePair<byte, string>[phoneList.Count + 1];
-                var list2 = new KeyValuePair<byte, string>[phoneList.Count + 1];
-                list[0] = new KeyValuePair<byte, string>(0, "None");
-                list2[0] = new KeyValuePair<byte, string>(0, "None");
+                var homeNumbers = new KeyValuePair<byte, string>[phoneList.Count + 1];
+                var roamingNumbers = new KeyValuePair<byte, string>[phoneList.Count + 1];
+                homeNumbers[0] = new KeyValuePair<byte, string>(0, "None");
+                roamingNumbers[0] = new KeyValuePair<byte, string>(0, "None");
 
                 for (byte i = 1; i < phoneList.Count + 1; i++)
                 {
-                    list[i] = new KeyValuePair<byte, string>(i, phoneList[i - 1]["AuthPhoneNum"].ToString());
-                    list2[i] = new KeyValuePair<byte, string>(i, phoneList[i - 1]["AuthPhoneNum"].ToString());
+                    homeNumbers[i] = new KeyValuePair<byte, string>(i, phoneList[i - 1]["AuthPhoneNum"].ToString());
+                    roamingNumbers[i] = new KeyValuePair<byte, string>(i, phoneList[i - 1]["AuthPhoneNum"].ToString());
                 }
 
                 // Needs at least one GPRS row for the current profile. Row 0 of an empty view
                 // throws.
-                var profile = new DataView(_profile.GPRS) { RowFilter = string.Format("ProfileNumber={0}", CurrentProfileNumber) };
-                var sendSmsNumberHomeCurrent = Convert.ToByte(profile[0]["SendSmsNumberHome"]);
-                var sendSmsNumberRoamingCurrent = Convert.ToByte(profile[0]["SendSmsNumberRoaming"]);
+                var gprsView = new DataView(_profile.GPRS) { RowFilter = string.Format("ProfileNumber={0}", CurrentProfileNumber) };
+                var sendSmsNumberHomeCurrent = Convert.ToByte(gprsView[0]["SendSmsNumberHome"]);
+                var sendSmsNumberRoamingCurrent = Convert.ToByte(gprsView[0]["SendSmsNumberRoaming"]);
 
-                sendSmsNumberHomeComboBox.DataSource = list;
-                sendSmsNumberRoamingComboBox.DataSource = list2;
+                sendSmsNumberHomeComboBox.DataSource = homeNumbers;
+                sendSmsNumberRoamingComboBox.DataSource = roamingNumbers;
                 sendSmsNumberHomeComboBox.SelectedIndex = sendSmsNumberHomeCurrent;
                 sendSmsNumberRoamingComboBox.SelectedIndex = sendSmsNumberRoamingCurrent;
             }

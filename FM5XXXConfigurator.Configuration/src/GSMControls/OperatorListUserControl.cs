@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -141,7 +140,7 @@ namespace FM5XXXConfigurator.Configuration.GSMControls
                         {
                             // Keeps the first six characters, so "24601234" becomes "246012". A
                             // leading "+" counts as one of them.
-                            strCode = strCode.Substring(0, MAX_OPERATOR_CODE_LENGTH).ToString(CultureInfo.InvariantCulture);
+                            strCode = strCode.Substring(0, MAX_OPERATOR_CODE_LENGTH);
                         }
                         UInt32 operatorCode;
                         // Text that still is not an unsigned number leaves the row unchanged.

@@ -253,15 +253,15 @@ namespace FM5XXXConfigurator.Configuration.GSMControls
 
             string weekTime = (string)_profile.SSMSWTime.Rows[profileNumber]["WeekTime"];
 
-            using (var wtf = new WeekTimeForm(weekTime, Properties.Resources.SmsWeekTimeSettings))
+            using (var weekTimeForm = new WeekTimeForm(weekTime, Properties.Resources.SmsWeekTimeSettings))
             {
-                wtf.ShowDialog();
+                weekTimeForm.ShowDialog();
 
                 // Only OK writes the schedule back; any other result leaves the row unchanged.
-                switch (wtf.DialogResult)
+                switch (weekTimeForm.DialogResult)
                 {
                     case DialogResult.OK:
-                        _profile.SSMSWTime.Rows[profileNumber]["WeekTime"] = wtf.WeekTimeString;
+                        _profile.SSMSWTime.Rows[profileNumber]["WeekTime"] = weekTimeForm.WeekTimeString;
                         break;
                     case DialogResult.Cancel:
                         break;
@@ -355,8 +355,8 @@ namespace FM5XXXConfigurator.Configuration.GSMControls
                 }
                 else if (e.KeyCode == Keys.C && e.Control)
                 {
-                    var clipboardText = ((DataGridView)sender).SelectedCells;
-                    int count = clipboardText.Count;
+                    var selectedCells = ((DataGridView)sender).SelectedCells;
+                    int count = selectedCells.Count;
 
                     if (count > 0)
                     {
@@ -365,7 +365,7 @@ namespace FM5XXXConfigurator.Configuration.GSMControls
                         // copy from cells
                         for (int i = 0; i < count; i++)
                         {
-                            clipboardLines[i] = clipboardText[i].Value.ToString();
+                            clipboardLines[i] = selectedCells[i].Value.ToString();
                         }
 
                         // The CRLF join matches the paste split, so copied cells paste back one
@@ -380,15 +380,15 @@ namespace FM5XXXConfigurator.Configuration.GSMControls
 
                 else if (e.KeyCode == Keys.Delete)
                 {
-                    var clipboardText = ((DataGridView)sender).SelectedCells;
-                    int count = clipboardText.Count;
+                    var selectedCells = ((DataGridView)sender).SelectedCells;
+                    int count = selectedCells.Count;
 
                     // clear cells
                     for (int i = 0; i < count; i++)
                     {
                         // Cells are emptied, not removed. The grid disallows deleting rows, so the
                         // number of phone slots stays fixed.
-                        clipboardText[i].Value = DefaultPhoneNumber;
+                        selectedCells[i].Value = DefaultPhoneNumber;
                     }
                 }
         }

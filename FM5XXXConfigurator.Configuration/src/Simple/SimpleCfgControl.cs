@@ -261,8 +261,7 @@ namespace FM5XXXConfigurator.Configuration.Simple
             try
             {
                 // Image.FromFile keeps the file open for as long as the image lives.
-                Image image = Image.FromFile(IMAGE);
-                trackPictureBox.Image = image;
+                trackPictureBox.Image = Image.FromFile(IMAGE);
             }
             catch (Exception ex)
             {
