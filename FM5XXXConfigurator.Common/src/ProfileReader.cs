@@ -79,9 +79,7 @@ namespace FM5XXXConfigurator.Common
             get
             {
                 // Schema is looked up next to the executable, not in the working directory.
-                var filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Profile.xsd");
-
-                return filePath;
+                return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Profile.xsd");
             }
         }
 

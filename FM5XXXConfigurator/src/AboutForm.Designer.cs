@@ -82,7 +82,7 @@ namespace FM5XXXConfigurator
             resources.ApplyResources(this.okButton, "okButton");
             this.okButton.Name = "okButton";
             this.okButton.UseVisualStyleBackColor = true;
-            this.okButton.Click += new System.EventHandler(this.button1_Click);
+            this.okButton.Click += new System.EventHandler(this.okButton_Click);
             // 
             // AboutForm
             // 

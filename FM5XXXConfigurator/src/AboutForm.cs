@@ -35,7 +35,7 @@ namespace FM5XXXConfigurator
         /// <summary>
         /// Wired to okButton in the designer.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void okButton_Click(object sender, EventArgs e)
         {
             Close();
         }

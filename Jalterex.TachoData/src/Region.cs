@@ -9,23 +9,23 @@ namespace Jalterex.TachoData
         /// <summary>
         /// Zero means no region was recorded.
         /// </summary>
-        Noinformationavailable = (int)(0x00),
-        Andalucía = (int)(0x01),
-        Aragón = (int)(0x02),
-        Asturias = (int)(0x03),
-        Cantabria = (int)(0x04),
-        Cataluña = (int)(0x05),
-        CastillaLeon = (int)(0x06),
-        CastillaLaMancha = (int)(0x07),
-        Valencia = (int)(0x08),
-        Extremadura = (int)(0x09),
-        Galicia = (int)(0x0A),
-        Baleares = (int)(0x0B),
-        Canarias = (int)(0x0C),
-        LaRioja = (int)(0x0D),
-        Madrid = (int)(0x0E),
-        Murcia = (int)(0x0F),
-        Navarra = (int)(0x10),
-        PaísVasco = (int)(0x11)
+        Noinformationavailable = 0x00,
+        Andalucía = 0x01,
+        Aragón = 0x02,
+        Asturias = 0x03,
+        Cantabria = 0x04,
+        Cataluña = 0x05,
+        CastillaLeon = 0x06,
+        CastillaLaMancha = 0x07,
+        Valencia = 0x08,
+        Extremadura = 0x09,
+        Galicia = 0x0A,
+        Baleares = 0x0B,
+        Canarias = 0x0C,
+        LaRioja = 0x0D,
+        Madrid = 0x0E,
+        Murcia = 0x0F,
+        Navarra = 0x10,
+        PaísVasco = 0x11
     }
 }

@@ -5,12 +5,12 @@ namespace Jalterex.TachoData
         /// <summary>
         /// Zero is reserved, not a recorded condition.
         /// </summary>
-        RFU = (int)(0x00),
+        RFU = 0x00,
         /// <summary>
         /// Begin and End mark a paired interval.
         /// </summary>
-        OutOfScope_Begin = (int)(0x01),
-        OutOfScope_End = (int)(0x02),
-        Ferry_TrainCrossing = (int)(0x03)
+        OutOfScope_Begin = 0x01,
+        OutOfScope_End = 0x02,
+        Ferry_TrainCrossing = 0x03
     }
 }

@@ -24,8 +24,7 @@ namespace FM5XXXConfigurator.Common.ParameterMapping
 
         public override void SetValue(DataSet dataSet, string value)
         {
-            var oldValue = FromTcpString(value);
-            base.SetValue(dataSet, oldValue);
+            base.SetValue(dataSet, FromTcpString(value));
         }
 
         /// <summary>

@@ -98,26 +98,26 @@ namespace FM5XXXConfigurator.Common.YModem
             // must fit in 128 bytes or Array.Copy throws.
             var text = string.Format("{0}\0{1}", Path.GetFileName(path), fileSize);
 
-            var t = Encoding.ASCII.GetBytes(text);
-            var tResized = new byte[Constants.DATA_BLOCK_LENGTH_128];
-            Array.Copy(t, tResized, t.Length);
+            var headerBytes = Encoding.ASCII.GetBytes(text);
+            var headerBlock = new byte[Constants.DATA_BLOCK_LENGTH_128];
+            Array.Copy(headerBytes, headerBlock, headerBytes.Length);
 
-            packets.Add(new Packet(0, Constants.DATA_BLOCK_LENGTH_128, tResized));
+            packets.Add(new Packet(0, Constants.DATA_BLOCK_LENGTH_128, headerBlock));
             // Rounds up, e.g. 1500 bytes give 2 data packets.
             int dataPacketCount = (fileSize / Constants.DATA_BLOCK_LENGTH_1024) +
                 (fileSize % Constants.DATA_BLOCK_LENGTH_1024 == 0 ? 0 : 1);
             for (int i = 0; i < dataPacketCount; i++)
             {
-                var tBytes = new byte[Constants.DATA_BLOCK_LENGTH_1024];
+                var dataBlock = new byte[Constants.DATA_BLOCK_LENGTH_1024];
                 System.Buffer.BlockCopy(bytes, i * Constants.DATA_BLOCK_LENGTH_1024,
-                    tBytes, 0, Constants.DATA_BLOCK_LENGTH_1024);
+                    dataBlock, 0, Constants.DATA_BLOCK_LENGTH_1024);
                 // Data packets are numbered from 1; the byte cast wraps after 255, which the size
                 // limit keeps from happening.
-                packets.Add(new Packet((byte)(i + 1), Constants.DATA_BLOCK_LENGTH_1024, tBytes));
+                packets.Add(new Packet((byte)(i + 1), Constants.DATA_BLOCK_LENGTH_1024, dataBlock));
             }
 
             //Last block indicates that there are no more file blocks.
-            packets.Add(new Packet(0, Constants.DATA_BLOCK_LENGTH_128, new byte[128]));
+            packets.Add(new Packet(0, Constants.DATA_BLOCK_LENGTH_128, new byte[Constants.DATA_BLOCK_LENGTH_128]));
 
             return packets;
         }
