@@ -267,7 +267,7 @@ namespace FM5XXXConfigurator.Tests
             {
                 var profile = FourProfiles();
                 var ids = new[] { "1000000000000001", "2000000000000002", "3000000000000003" };
-                var cells = new[] { "35", "36", "37" }.Select(id => profile.GlobalParameters.FindById(id)).ToArray();
+                var cells = new[] { Common.GlobalType.Tsensor_1, Common.GlobalType.Tsensor_2, Common.GlobalType.Tsensor_3 }.Select(t => profile.GlobalParameters.FindById(((int)t).ToString())).ToArray();
                 for (var i = 0; i < 3; i++)
                     cells[i].Value = ids[i];
                 using (var form = new Form())

@@ -68,7 +68,7 @@ namespace FM5XXXConfigurator.Tests
             var unlock = new Events<SuccessEventArgs>(h => _port.AfterUnlock += h);
             Run(() => _port.AddKeyword("abc1", "abc1"));
             Assert.True(added.Next().Success);
-            for (byte left = 5; left > 0; left--)
+            for (byte left = ConfiguratorSecurity.MaxLoginCounter; left > 0; left--)
             {
                 Run(() => _port.Login("wrong", left));
                 login.Next();
@@ -98,7 +98,7 @@ namespace FM5XXXConfigurator.Tests
         {
             var sent = new Events<ProfileSentEventArgs>(h => _port.ConfigurationSent += h);
             var received = new Events<LLSPolynomsReceivedEventArgs>(h => _port.LLSPolynomsReceived += h);
-            // As LLSPolynoms (004) formats them.
+            // As LLSPolynoms (FM5XXXConfigurator.Configuration) formats them.
             var poly1 = string.Format(CultureInfo.InvariantCulture, "S:LLS1_Poly:{0:F8},{1:F8},{2:F8},{3:F8},{4:F8},{5:F8}\r\n", 1.5m, 2.25m, 0m, 0m, 0m, 0m);
             var poly2 = string.Format(CultureInfo.InvariantCulture, "S:LLS2_Poly:{0:F8},{1:F8},{2:F8},{3:F8},{4:F8},{5:F8}\r\n", 0m, 1m, 0m, 0m, 0m, 0.125m);
             Run(() => _port.WriteLLSPolynoms(poly1, poly2));

@@ -96,7 +96,7 @@ namespace FM5XXXConfigurator.Tests
         {
             foreach (var answer in answers)
                 _answers.Enqueue(answer);
-            OnUi(form => form.OpenDevice(_device.Port, SecurityState.Connected, loginRequired, 5));
+            OnUi(form => form.OpenDevice(_device.Port, SecurityState.Connected, loginRequired, ConfiguratorSecurity.MaxLoginCounter));
             WaitFor("flashToolStripStatusLabel", text => text == "Flash: SST25VF032B", 60);
         }
 
@@ -144,7 +144,7 @@ namespace FM5XXXConfigurator.Tests
             OnUi(form => Assert.Equal(Resources.LoginSuccessful, Status(form)));
             Assert.Equal(new[]
             {
-                string.Format(Resources.DeviceKeywordProtected_Format, 5) + " | " + Resources.PleaseEnterKeyword,
+                string.Format(Resources.DeviceKeywordProtected_Format, ConfiguratorSecurity.MaxLoginCounter) + " | " + Resources.PleaseEnterKeyword,
                 string.Format(Resources.LoginFailed_Format, 4) + " | " + Resources.PleaseEnterKeyword
             }, _asked);
         }

@@ -76,7 +76,7 @@ namespace FM5XXXConfigurator.Tests
                 Assert.Equal(ProfileReaderResult.Ok, reader.ReadFile(good));
                 Assert.Equal(written.GetXml(), reader.Profile.GetXml());
                 Assert.Equal(-5.25m, reader.Profile.FMS[3].Low);
-                Assert.Equal("+37060000000", reader.Profile.GlobalParameters.FindById("4").Value);
+                Assert.Equal("+37060000000", reader.Profile.GlobalParameters.FindById(((int)GlobalType.CallNumber).ToString()).Value);
                 Assert.Equal(ProfileReaderResult.NoData, reader.ReadFile(three));
                 Assert.Equal(ProfileReaderResult.NoData, reader.ReadFile(Write(new Profile(), "empty.xml")));
             }
