@@ -54,25 +54,16 @@ namespace FM5XXXConfigurator.Configuration.GSMControls
                         // codes remain after editing ends.
                         _profile.OperatorsList[i]["Code"] = DEFAULT_OPERATOR_CODE;
                         _profile.OperatorsList[i].ClearErrors();
-                        int gridRowIndex = GetGridRowIndex(_profile.OperatorsList[i]);
-                        if (gridRowIndex >= 0)
-                            operatorsNumberedDataGridView.UpdateRowErrorText(gridRowIndex);
                     }
+                }
+
+                if (operatorsNumberedDataGridView.Rows.Count > 0)
+                {
+                    operatorsNumberedDataGridView.UpdateRowErrorText(0, operatorsNumberedDataGridView.Rows.Count - 1);
                 }
 
                 _operatorsListBindingSource.EndEdit();
             }
-        }
-
-        private int GetGridRowIndex(DataRow row)
-        {
-            for (int j = 0, count = _operatorsListBindingSource.Count; j < count; j++)
-            {
-                DataRowView rowView = _operatorsListBindingSource[j] as DataRowView;
-                if (rowView != null && rowView.Row == row)
-                    return j;
-            }
-            return -1;
         }
 
         protected override void SetDataBindings(int profileNumber)
