@@ -116,6 +116,8 @@ namespace FM5XXXConfigurator.Tests
             OnUi(form =>
             {
                 selection = Application.OpenForms.OfType<DeviceSelectionForm>().Single();
+                // The stand-in has no keyword, so the login-required line stays hidden.
+                Assert.False(selection.Controls.Find("loginRequiredLabel", true).Single().Visible);
                 ((Button)selection.Controls.Find("actionButton", true).Single()).PerformClick();
             });
             WaitFor("flashToolStripStatusLabel", text => text == "Flash: SST25VF032B");

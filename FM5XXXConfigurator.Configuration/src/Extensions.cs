@@ -6,7 +6,7 @@ using System.Reflection;
 
 namespace FM5XXXConfigurator.Configuration
 {
-    public static class Extensions
+    public static class ListExtensions
     {
         /// <summary>
         /// Convert List<T> to DataView
